@@ -1,0 +1,160 @@
+namespace SOLRETOR.ERP.Repositories.Data
+{
+    using System;
+    using System.Data;
+    using System.Linq;
+    using SOLRETOR.ERP.Repositories.Interface;
+    using Common.Entity;
+    using DataAccess.Data;
+    using Common.Entity.Data;
+    using System.Data.Entity;
+    using System.Linq.Expressions;
+    using Common.Extensions;
+
+    public class BankaRepository
+        : Repository<Banka>, Interface.Data.IBankaRepository
+    {
+        public BankaRepository(DataDbContext context)
+            : base(context)
+        {
+        }
+
+        /// <summary>
+        /// Returns a DataSet holding two tables. "Detay" has one row per transaction of the bank's
+        /// accounts, newest first. "Genel" has a single summary row with totals. Consumers look
+        /// tables and columns up by name. An unknown bankaId throws before anything is built.
+        /// </summary>
+        public DataSet GetBankaEkstreDataSet(int bankaId)
+        {
+            DataSet ds = new DataSet();
+            var x = Set.First(w => w.Id == bankaId);
+
+            double borc = 0,
+                   alacak = 0,
+                   bakiye = 0;
+
+            var t = Context.Set<BankaHareketi>()
+                .Include(i => i.BankaHesabi.Banka)
+                .Include(i => i.CariKart)
+                .Include(i => i.Isyeri)
+                .Include(i => i.Kasa)
+                .Where(w => w.BankaHesabi.BankaId == bankaId)
+                .OrderByDescending(o => o.Tarih)
+                .Select(y => new
+                {
+                    y.Id,
+                    y.Modul,
+                    y.Tur,
+                    y.ReferansId,
+                    y.FisNumarasi,
+                    y.Tarih,
+                    y.BankaHesabi,
+                    y.CariKart,
+                    y.Borc,
+                    y.Alacak,
+                    y.Isyeri,
+                    y.Kasa,
+                    y.Aciklama,
+                })
+                .ToList();
+
+            #region Detay DT
+
+            DataTable dt = new DataTable("Detay");
+            dt.Columns.Add("Id", typeof(int));
+            dt.Columns.Add("Modul", typeof(string));
+            dt.Columns.Add("Tur", typeof(string));
+            dt.Columns.Add("ReferansId", typeof(int));
+            dt.Columns.Add("FisNumarasi", typeof(string));
+            dt.Columns.Add("Tarih", typeof(DateTime));
+            dt.Columns.Add("BankaHesabi", typeof(string));
+            dt.Columns.Add("CariKod", typeof(string));
+            dt.Columns.Add("CariUnvan", typeof(string));
+            dt.Columns.Add("Borc", typeof(double));
+            dt.Columns.Add("Alacak", typeof(double));
+            dt.Columns.Add("Isyeri", typeof(string));
+            dt.Columns.Add("Kasa", typeof(string));
+            dt.Columns.Add("Aciklama", typeof(string));
+
+            // Totals are accumulated in the same pass that fills the rows. Bakiye ends equal to
+            // borc minus alacak: rows (100, 0) and (0, 30) give borc 100, alacak 30 and bakiye 70.
+            // With no transactions, Detay stays empty and all totals are 0.
+            foreach (var x1 in t)
+            {
+                var dr = dt.NewRow();
+                dr["Id"] = x1.Id;
+                dr["Modul"] = x1.Modul.ToDisplayString();
+                // A module that GetTur does not handle throws and aborts the whole statement.
+                dr["Tur"] = GetTur(x1.Modul, x1.Tur);
+                dr["ReferansId"] = x1.ReferansId;
+                dr["FisNumarasi"] = x1.FisNumarasi;
+                dr["Tarih"] = x1.Tarih;
+                dr["BankaHesabi"] = x1.BankaHesabi.ToString();
+                dr["CariKod"] = x1.CariKart?.Kod ?? string.Empty;
+                dr["CariUnvan"] = x1.CariKart?.Aciklama ?? string.Empty;
+                dr["Borc"] = x1.Borc;
+                dr["Alacak"] = x1.Alacak;
+                dr["Isyeri"] = x1.Isyeri.ToString();
+                dr["Kasa"] = x1.Kasa?.ToString() ?? string.Empty;
+                dr["Aciklama"] = x1.Aciklama;
+
+                dt.Rows.Add(dr);
+
+                borc += x1.Borc;
+                alacak += x1.Alacak;
+                bakiye += x1.Borc - x1.Alacak;
+            }
+
+            ds.Tables.Add(dt);
+
+            #endregion
+
+            #region Genel DT
+
+            DataTable dt1 = new DataTable("Genel");
+            dt1.Columns.Add("Id", typeof(int));
+            dt1.Columns.Add("Kod", typeof(string));
+            dt1.Columns.Add("Aciklama", typeof(string));
+            dt1.Columns.Add("Borc", typeof(double));
+            dt1.Columns.Add("Alacak", typeof(double));
+            dt1.Columns.Add("Bakiye", typeof(double));
+
+            // The bank's own Id, Kod and Aciklama sit beside the totals from the loop above.
+            var dr1 = dt1.NewRow();
+
+            dr1["Id"] = x.Id;
+            dr1["Kod"] = x.Kod;
+            dr1["Aciklama"] = x.Aciklama;
+            dr1["Borc"] = borc;
+            dr1["Alacak"] = alacak;
+            dr1["Bakiye"] = bakiye;
+
+            dt1.Rows.Add(dr1);
+
+            ds.Tables.Add(dt1);
+
+            #endregion
+
+            return ds;
+        }
+
+        /// <summary>
+        /// This is the same module-to-enum mapping as in BankaHareketiRepository.GetTur, so the two
+        /// must be kept in step.
+        /// </summary>
+        private string GetTur(BankaHareketiModul modul, byte tur)
+        {
+            switch (modul)
+            {
+                case BankaHareketiModul.Banka:
+                    return ((BankaFisTuru)tur).ToDisplayString();
+                case BankaHareketiModul.Kasa:
+                    return ((KasaFisiTuru)tur).ToDisplayString();
+                case BankaHareketiModul.CekSenet:
+                    return ((CekSenetBordrosuTuru)tur).ToDisplayString();
+                default:
+                    throw new NotImplementedException();
+            }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace SOLRETOR.ERP.DataAccess.Data.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
+    public sealed partial class CekSenetModulu : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(CekSenetModulu));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "201806181356083_CekSenetModulu"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}
