@@ -116,7 +116,7 @@ namespace SOLRETOR.ERP.Repositories.Data
             BankaFisi fis = new BankaFisi
             {
                 Tur = fisTuru,
-                FisNumarasi = new NumaraSablonuRepository(Context).GetNumara(Modul.BankaFisi),
+                FisNumarasi = new NumaraSablonuRepository((DataDbContext)Context).GetNumara(Modul.BankaIslemleri),
                 Tarih = DateTime.Now,
                 Isyeri = merkezIsyeri,
                 Aciklama = string.Empty,
@@ -233,7 +233,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                     {
                         var cariHareketler = hareketler.Select(x => new CariHesapHareketi
                         {
-                            Modul = CariHesapHareketiModul.BankaFisi,
+                            Modul = CariHesapHareketiModul.BankaHareketi,
                             Tur = (byte)fis.Tur,
                             ReferansId = fis.Id,
                             FisNumarasi = fis.FisNumarasi,
@@ -249,13 +249,13 @@ namespace SOLRETOR.ERP.Repositories.Data
                         Context.Set<CariHesapHareketi>().AddRange(cariHareketler);
                     }
 
-                    NumaraSablonuRepository repos = new NumaraSablonuRepository(Context);
+                    NumaraSablonuRepository repos = new NumaraSablonuRepository((DataDbContext)Context);
                     // The counter is advanced only when the voucher still carries the current
                     // template number. If the number was edited or already taken, the counter
                     // stays as it is.
-                    if (repos.GetNumara(Modul.BankaFisi) == fis.FisNumarasi)
+                    if (repos.GetNumara(Modul.BankaIslemleri) == fis.FisNumarasi)
                     {
-                        repos.Artir(Modul.BankaFisi);
+                        repos.Artir(Modul.BankaIslemleri);
                     }
 
                     Context.SaveChanges();
@@ -306,7 +306,7 @@ namespace SOLRETOR.ERP.Repositories.Data
 
                     foreach (var bankaHareketi in hareketler)
                     {
-                        var cariHareket = Context.Set<CariHesapHareketi>().FirstOrDefault(x => x.Modul == CariHesapHareketiModul.BankaFisi && x.ReferansId == bankaHareketi.Id);
+                        var cariHareket = Context.Set<CariHesapHareketi>().FirstOrDefault(x => x.Modul == CariHesapHareketiModul.BankaHareketi && x.ReferansId == bankaHareketi.Id);
 
                         // The customer entry is removed when the voucher type carries none or when
                         // its bank line is being deleted. Otherwise it is created or refreshed
@@ -329,7 +329,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                                 cariHareket = new CariHesapHareketi();
                             }
 
-                            cariHareket.Modul = CariHesapHareketiModul.BankaFisi;
+                            cariHareket.Modul = CariHesapHareketiModul.BankaHareketi;
                             cariHareket.Tur = (byte)fis.Tur;
                             cariHareket.ReferansId = bankaHareketi.Id;
                             cariHareket.FisNumarasi = fis.FisNumarasi;
@@ -367,7 +367,7 @@ namespace SOLRETOR.ERP.Repositories.Data
             {
                 try
                 {
-                    IBankaFisiRepository bankaFisiRepository = new BankaFisiRepository(Context);
+                    IBankaFisiRepository bankaFisiRepository = new BankaFisiRepository((DataDbContext)Context);
                     IRepository<BankaHareketi> bankaHareketiRepository = new Repository<BankaHareketi>(Context);
                     IRepository<CariHesapHareketi> cariHareketiRepository = new Repository<CariHesapHareketi>(Context);
 
@@ -376,7 +376,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                     var bankaFisi = bankaFisiRepository.First(x => x.Id == fisId);
                     bankaFisiRepository.Delete(bankaFisi);
 
-                    var cariHareketleri = cariHareketiRepository.ToList(x => x.Modul == CariHesapHareketiModul.BankaFisi && x.ReferansId == fisId);
+                    var cariHareketleri = cariHareketiRepository.ToList(x => x.Modul == CariHesapHareketiModul.BankaHareketi && x.ReferansId == fisId);
 
                     foreach (var cariHareket in cariHareketleri)
                     {

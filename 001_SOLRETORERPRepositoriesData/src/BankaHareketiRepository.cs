@@ -72,11 +72,11 @@ namespace SOLRETOR.ERP.Repositories.Data
         {
             switch (modul)
             {
-                case BankaHareketiModul.Banka:
+                case BankaHareketiModul.BankaFisi:
                     return ((BankaFisTuru)tur).ToDisplayString();
-                case BankaHareketiModul.Kasa:
+                case BankaHareketiModul.KasaFisi:
                     return ((KasaFisiTuru)tur).ToDisplayString();
-                case BankaHareketiModul.CekSenet:
+                case BankaHareketiModul.CekSenetBordrosu:
                     return ((CekSenetBordrosuTuru)tur).ToDisplayString();
                 default:
                     throw new NotImplementedException($"{modul.ToDisplayString()} modülü tanımlı değil.");

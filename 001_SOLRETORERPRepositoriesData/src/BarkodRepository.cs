@@ -3,6 +3,7 @@ namespace SOLRETOR.ERP.Repositories.Data
     using System.Collections.Generic;
     using System.Linq;
     using Common.Entity.Data;
+    using Business;
     using Common.Utils;
     using DataAccess.Data;
     using Interface.Data;

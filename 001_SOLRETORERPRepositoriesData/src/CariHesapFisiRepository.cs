@@ -34,7 +34,7 @@ namespace SOLRETOR.ERP.Repositories.Data
 		public virtual List<CariHesapFisiView> GetViewToList()
 		{
 			return (from fis in Set.Include(x => x.OzelKod).Include(x => x.Kasa).Include(x => x.Isyeri)
-			        join hareket in Context.Set<CariHesapHareketi>().Where(x => x.Modul == CariHesapHareketiModul.CariFis) on fis.Id equals hareket.ReferansId into hareketler
+			        join hareket in Context.Set<CariHesapHareketi>().Where(x => x.Modul == CariHesapHareketiModul.CariHesapFisi) on fis.Id equals hareket.ReferansId into hareketler
 			        select new
 			               {
 				               fis.Id,
@@ -84,7 +84,7 @@ namespace SOLRETOR.ERP.Repositories.Data
 					foreach (var satir in satirlar)
 					{
 						satir.ReferansId = fis.Id;
-						satir.Modul = CariHesapHareketiModul.CariFis;
+						satir.Modul = CariHesapHareketiModul.CariHesapFisi;
 						satir.Tur = (byte) fis.Tur;
 						satir.Tarih = fis.Tarih;
 						satir.FisNumarasi = fis.FisNumarasi;
@@ -97,7 +97,7 @@ namespace SOLRETOR.ERP.Repositories.Data
 					{
 						var kasaHareketi = new KasaHareketi
 						                   {
-							                   Modul = KasaHareketiModul.CariFis,
+							                   Modul = KasaHareketiModul.CariHesapFisi,
 							                   Tur = (byte) fis.Tur,
 							                   ReferansId = fis.Id,
 							                   FisNumarasi = fis.FisNumarasi,
@@ -116,9 +116,9 @@ namespace SOLRETOR.ERP.Repositories.Data
 					var numaraSablonuRepository = new NumaraSablonuRepository((DataDbContext) Context);
 					// The counter only advances when this voucher used the current next number. A
 					// number typed by hand leaves the sequence where it was.
-					if (numaraSablonuRepository.GetNumara(Modul.CariFis) == fis.FisNumarasi)
+					if (numaraSablonuRepository.GetNumara(Modul.CariHesapFisleri) == fis.FisNumarasi)
 					{
-						numaraSablonuRepository.Artir(Modul.CariFis);
+						numaraSablonuRepository.Artir(Modul.CariHesapFisleri);
 					}
 					// This save's count is not added to result, so the return value covers the
 					// voucher, its lines and the cash entry only.
@@ -148,7 +148,7 @@ namespace SOLRETOR.ERP.Repositories.Data
 			// Deleted lines are left out of the cash totals.
 			var guncellenenSatirlar = satirlar.Where(x => !silinenSatirIdleri.Any(s => s == x.Id));
 			var silinenSatirlar = satirlar.Where(x => silinenSatirIdleri.Any(s => s == x.Id));
-			var kasaHareketi = Context.Set<KasaHareketi>().FirstOrDefault(x => x.Modul == KasaHareketiModul.CariFis && x.ReferansId == fis.Id);
+			var kasaHareketi = Context.Set<KasaHareketi>().FirstOrDefault(x => x.Modul == KasaHareketiModul.CariHesapFisi && x.ReferansId == fis.Id);
 
 			foreach (var silinenSatir in silinenSatirlar)
 			{
@@ -157,7 +157,7 @@ namespace SOLRETOR.ERP.Repositories.Data
 
 			foreach (var guncellenenSatir in guncellenenSatirlar)
 			{
-				guncellenenSatir.Modul = CariHesapHareketiModul.CariFis;
+				guncellenenSatir.Modul = CariHesapHareketiModul.CariHesapFisi;
 				guncellenenSatir.Tur = (byte) fis.Tur;
 				guncellenenSatir.ReferansId = fis.Id;
 				guncellenenSatir.FisNumarasi = fis.FisNumarasi;
@@ -178,7 +178,7 @@ namespace SOLRETOR.ERP.Repositories.Data
 				if (kasaHareketi == null)
 				{
 					kasaHareketi = new KasaHareketi();
-					kasaHareketi.Modul = KasaHareketiModul.CariFis;
+					kasaHareketi.Modul = KasaHareketiModul.CariHesapFisi;
 				}
 				kasaHareketi.Tur = (byte) fis.Tur;
 				kasaHareketi.ReferansId = fis.Id;

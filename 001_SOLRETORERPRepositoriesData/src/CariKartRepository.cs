@@ -58,9 +58,9 @@ namespace SOLRETOR.ERP.Repositories.Data
                                     Id = x.Id,
                                     Kod = x.Kod,
                                     Aciklama = x.Aciklama, 
-                                    Ilgili = x.IlgiliAdSoyad, 
-                                    Email = x.IlgiliEmail, 
-                                    TelefonNumarasi =  x.IlgiliTelefon, 
+                                    IlgiliAdSoyad = x.IlgiliAdSoyad, 
+                                    IlgiliEmail = x.IlgiliEmail, 
+                                    IlgiliTelefon =  x.IlgiliTelefon, 
                                     Bakiye = x.Borc - x.Alacak
                                 }).ToList();
 
@@ -111,9 +111,9 @@ namespace SOLRETOR.ERP.Repositories.Data
             {
                 case CariHesapHareketiModul.Fatura:
                     return ((FaturaTuru)tur).ToDisplayString();
-                case CariHesapHareketiModul.CariFis:
+                case CariHesapHareketiModul.CariHesapFisi:
                     return ((CariHesapFisTuru)tur).ToDisplayString();
-                case CariHesapHareketiModul.BankaFis:
+                case CariHesapHareketiModul.BankaHareketi:
                     return ((BankaFisTuru)tur).ToDisplayString();
             }
 

@@ -117,11 +117,11 @@ namespace SOLRETOR.ERP.Repositories.Data
                     // use as ReferansId.
                     Context.SaveChanges();
 
-                    if (bordro.Tur == CekSenetBordrosuTuru.CekMusteriTahsilat || bordro.Tur == CekSenetBordrosuTuru.SenetMusteriTahsilat)
+                    if (bordro.Tur == CekSenetBordrosuTuru.CekGirisi || bordro.Tur == CekSenetBordrosuTuru.SenetGirisi)
                     {
                         var kasaHareketi = new CariHesapHareketi();
                         kasaHareketi.ReferansId = bordro.Id;
-                        kasaHareketi.Modul = CariHesapHareketiModul.CekSenetBordrosu;
+                        kasaHareketi.Modul = CariHesapHareketiModul.CekSenetIslemleri;
                         kasaHareketi.Tur = (byte)bordro.Tur;
                         kasaHareketi.Tarih = bordro.BordroTarihi;
                         kasaHareketi.FisNumarasi = bordro.BordroNumarasi;
@@ -137,7 +137,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                         Context.Set<CariHesapHareketi>().Add(kasaHareketi);
                         Context.SaveChanges();
                     }
-                    else if (bordro.Tur == CekSenetBordrosuTuru.CekMusteriOdeme || bordro.Tur == CekSenetBordrosuTuru.SenetMusteriOdeme)
+                    else if (bordro.Tur == CekSenetBordrosuTuru.CekCikisCariHesaba || bordro.Tur == CekSenetBordrosuTuru.SenetCikisCariHesaba)
                     {
                         // Only endorsed cards change status, and the others keep theirs. These
                         // changes are saved together with the account entry below.
@@ -152,7 +152,7 @@ namespace SOLRETOR.ERP.Repositories.Data
 
                         var kasaHareketi = new CariHesapHareketi();
                         kasaHareketi.ReferansId = bordro.Id;
-                        kasaHareketi.Modul = CariHesapHareketiModul.CekSenetBordrosu;
+                        kasaHareketi.Modul = CariHesapHareketiModul.CekSenetIslemleri;
                         kasaHareketi.Tur = (byte)bordro.Tur;
                         kasaHareketi.Tarih = bordro.BordroTarihi;
                         kasaHareketi.FisNumarasi = bordro.BordroNumarasi;
@@ -166,7 +166,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                         Context.Set<CariHesapHareketi>().Add(kasaHareketi);
                         Context.SaveChanges();
                     }
-                    else if (bordro.Tur == CekSenetBordrosuTuru.BankayaCekTahsilat || bordro.Tur == CekSenetBordrosuTuru.BankayaSenetTahsilat)
+                    else if (bordro.Tur == CekSenetBordrosuTuru.CekCikisBankaTahsil || bordro.Tur == CekSenetBordrosuTuru.SenetCikisBankaTahsil)
                     {
                         // Every card on a collection slip moves to TahsileVerildi.
                         bordro.Hareketler.ToList()
@@ -177,15 +177,15 @@ namespace SOLRETOR.ERP.Repositories.Data
                             });
                         Context.SaveChanges();
                     }
-                    else if (bordro.Tur == CekSenetBordrosuTuru.BankayaCekTeminat || bordro.Tur == CekSenetBordrosuTuru.BankayaSenetTeminat)
+                    else if (bordro.Tur == CekSenetBordrosuTuru.IslemBordrosuMusteriCekiBankadaTahsil || bordro.Tur == CekSenetBordrosuTuru.IslemBordrosuMusteriSenediBankadaTahsil)
                     {
                         // Every card on a guarantee slip moves to BankayaVerildi before the
                         // collection movements are checked.
                         bordro.Hareketler.ToList()
                             .ForEach(x =>
                             {
-                                x.Tur = CekSenetDurumu.BankayaVerildi;
-                                x.CekSenetKarti.Durum = CekSenetDurumu.BankayaVerildi;
+                                x.Tur = CekSenetDurumu.TahsilEdildi;
+                                x.CekSenetKarti.Durum = CekSenetDurumu.TahsilEdildi;
                             });
                         Context.SaveChanges();
 
@@ -300,35 +300,35 @@ namespace SOLRETOR.ERP.Repositories.Data
 
                     switch (bordro.Tur)
                     {
-                        case CekSenetBordrosuTuru.CekMusteriTahsilat:
-                        case CekSenetBordrosuTuru.SenetMusteriTahsilat:
+                        case CekSenetBordrosuTuru.CekGirisi:
+                        case CekSenetBordrosuTuru.SenetGirisi:
                             eklenenHareketler.ForEach(x =>
                             {
-                                x.Tur = CekSenetDurumu.Aktif;
-                                x.CekSenetKarti.Durum = CekSenetDurumu.Aktif;
+                                x.Tur = CekSenetDurumu.Portfoyde;
+                                x.CekSenetKarti.Durum = CekSenetDurumu.Portfoyde;
                             });
                             break;
-                        case CekSenetBordrosuTuru.CekMusteriOdeme:
-                        case CekSenetBordrosuTuru.SenetMusteriOdeme:
+                        case CekSenetBordrosuTuru.CekCikisCariHesaba:
+                        case CekSenetBordrosuTuru.SenetCikisCariHesaba:
                             // Selected cards become CiroEdildi and the rest take the slip's
                             // IslemTuru. The movement type is not set here.
                             eklenenHareketler
                                 .ForEach(x => x.CekSenetKarti.Durum = secilenKartIdleri.Contains(x.CekSenetKarti.Id) ? CekSenetDurumu.CiroEdildi : bordro.IslemTuru);
                             break;
-                        case CekSenetBordrosuTuru.BankayaCekTahsilat:
-                        case CekSenetBordrosuTuru.BankayaSenetTahsilat:
+                        case CekSenetBordrosuTuru.CekCikisBankaTahsil:
+                        case CekSenetBordrosuTuru.SenetCikisBankaTahsil:
                             eklenenHareketler.ForEach(x =>
                             {
                                 x.Tur = CekSenetDurumu.TahsileVerildi;
                                 x.CekSenetKarti.Durum = CekSenetDurumu.TahsileVerildi;
                             });
                             break;
-                        case CekSenetBordrosuTuru.BankayaCekTeminat:
-                        case CekSenetBordrosuTuru.BankayaSenetTeminat:
+                        case CekSenetBordrosuTuru.IslemBordrosuMusteriCekiBankadaTahsil:
+                        case CekSenetBordrosuTuru.IslemBordrosuMusteriSenediBankadaTahsil:
                             eklenenHareketler.ForEach(x =>
                             {
-                                x.Tur = CekSenetDurumu.BankayaVerildi;
-                                x.CekSenetKarti.Durum = CekSenetDurumu.BankayaVerildi;
+                                x.Tur = CekSenetDurumu.TahsilEdildi;
+                                x.CekSenetKarti.Durum = CekSenetDurumu.TahsilEdildi;
                             });
                             break;
                         default:
@@ -348,22 +348,22 @@ namespace SOLRETOR.ERP.Repositories.Data
                     Context.Set<CekSenetHareketi>().RemoveRange(silinecekSatirlar);
                     // The double negative reduces to Aktif or Iptal, plus AliciyaGonderildi. Only
                     // cards in one of those states are deleted outright.
-                    Context.Set<CekSenetKarti>().RemoveRange(silinenCekSenetKartlari.Where(x => !(x.Durum != CekSenetDurumu.Aktif && x.Durum != CekSenetDurumu.Iptal) || x.Durum == CekSenetDurumu.AliciyaGonderildi));
+                    Context.Set<CekSenetKarti>().RemoveRange(silinenCekSenetKartlari.Where(x => !(x.Durum != CekSenetDurumu.Portfoyde && x.Durum != CekSenetDurumu.Iptal) || x.Durum == CekSenetDurumu.AliciyaGonderildi));
                     // This must run after the RemoveRange above. Resetting first would turn
                     // CiroEdildi cards into Aktif ones, and they would then be deleted.
                     silinenCekSenetKartlari.Where(x => x.Durum == CekSenetDurumu.CiroEdildi || x.Durum == CekSenetDurumu.TahsileVerildi).ToList()
-                        .ForEach(x => x.Durum = CekSenetDurumu.Aktif);
+                        .ForEach(x => x.Durum = CekSenetDurumu.Portfoyde);
                     // This runs after the reset to Aktif, so a BankayaVerildi card steps back only
                     // once, to TahsileVerildi.
-                    silinenCekSenetKartlari.Where(x => x.Durum == CekSenetDurumu.BankayaVerildi).ToList()
+                    silinenCekSenetKartlari.Where(x => x.Durum == CekSenetDurumu.TahsilEdildi).ToList()
                         .ForEach(x => x.Durum = CekSenetDurumu.TahsileVerildi);
 
 
-                    if (bordro.Tur == CekSenetBordrosuTuru.CekMusteriTahsilat || bordro.Tur == CekSenetBordrosuTuru.SenetMusteriTahsilat)
+                    if (bordro.Tur == CekSenetBordrosuTuru.CekGirisi || bordro.Tur == CekSenetBordrosuTuru.SenetGirisi)
                     {
                         // Customer slips must already have their account entry, found by module
                         // and slip Id. A missing entry throws and rolls back.
-                        var kasaHareketi = Context.Set<CariHesapHareketi>().FirstOrDefault(x => x.Modul == CariHesapHareketiModul.CekSenetBordrosu && x.ReferansId == bordro.Id);
+                        var kasaHareketi = Context.Set<CariHesapHareketi>().FirstOrDefault(x => x.Modul == CariHesapHareketiModul.CekSenetIslemleri && x.ReferansId == bordro.Id);
                         if (kasaHareketi != null)
                         {
                             kasaHareketi.Tarih = bordro.BordroTarihi;
@@ -379,9 +379,9 @@ namespace SOLRETOR.ERP.Repositories.Data
                             throw new Exception("Bu türe ait cari hesap hareketi olması gerek fakat bulunamadı.");
                         }
                     }
-                    else if (bordro.Tur == CekSenetBordrosuTuru.CekMusteriOdeme || bordro.Tur == CekSenetBordrosuTuru.SenetMusteriOdeme)
+                    else if (bordro.Tur == CekSenetBordrosuTuru.CekCikisCariHesaba || bordro.Tur == CekSenetBordrosuTuru.SenetCikisCariHesaba)
                     {
-                        var kasaHareketi = Context.Set<CariHesapHareketi>().FirstOrDefault(x => x.Modul == CariHesapHareketiModul.CekSenetBordrosu && x.ReferansId == bordro.Id);
+                        var kasaHareketi = Context.Set<CariHesapHareketi>().FirstOrDefault(x => x.Modul == CariHesapHareketiModul.CekSenetIslemleri && x.ReferansId == bordro.Id);
                         if (kasaHareketi != null)
                         {
                             kasaHareketi.Tarih = bordro.BordroTarihi;
@@ -398,7 +398,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                         }
                     }
 
-                    if (bordro.Tur == CekSenetBordrosuTuru.BankayaCekTeminat || bordro.Tur == CekSenetBordrosuTuru.BankayaSenetTeminat)
+                    if (bordro.Tur == CekSenetBordrosuTuru.IslemBordrosuMusteriCekiBankadaTahsil || bordro.Tur == CekSenetBordrosuTuru.IslemBordrosuMusteriSenediBankadaTahsil)
                     {
                         var cekSenetIdleri = toplamHareketler.Select(x => x.CekSenetKartiId).ToArray();
                         var gonderilenHareketler = Context.Set<CekSenetHareketi>()
@@ -483,31 +483,31 @@ namespace SOLRETOR.ERP.Repositories.Data
                         .Where(x => x != null)
                         .ToList();
 
-                    if (bordro.Tur == CekSenetBordrosuTuru.CekMusteriTahsilat ||
-                        bordro.Tur == CekSenetBordrosuTuru.CekMusteriOdeme ||
-                        bordro.Tur == CekSenetBordrosuTuru.SenetMusteriTahsilat ||
-                        bordro.Tur == CekSenetBordrosuTuru.SenetMusteriOdeme ||
-                        bordro.Tur == CekSenetBordrosuTuru.BankayaCekTahsilat ||
-                        bordro.Tur == CekSenetBordrosuTuru.BankayaSenetTahsilat ||
-                        bordro.Tur == CekSenetBordrosuTuru.BankayaCekTeminat ||
-                        bordro.Tur == CekSenetBordrosuTuru.BankayaSenetTeminat)
+                    if (bordro.Tur == CekSenetBordrosuTuru.CekGirisi ||
+                        bordro.Tur == CekSenetBordrosuTuru.CekCikisCariHesaba ||
+                        bordro.Tur == CekSenetBordrosuTuru.SenetGirisi ||
+                        bordro.Tur == CekSenetBordrosuTuru.SenetCikisCariHesaba ||
+                        bordro.Tur == CekSenetBordrosuTuru.CekCikisBankaTahsil ||
+                        bordro.Tur == CekSenetBordrosuTuru.SenetCikisBankaTahsil ||
+                        bordro.Tur == CekSenetBordrosuTuru.IslemBordrosuMusteriCekiBankadaTahsil ||
+                        bordro.Tur == CekSenetBordrosuTuru.IslemBordrosuMusteriSenediBankadaTahsil)
                     {
                         // The same order rule as in the update applies. Deletable states are
                         // chosen before any card is stepped back, so reset cards are never
                         // deleted.
                         Context.Set<CekSenetKarti>()
-                            .RemoveRange(cekSenetKartlari.Where(x => x.Durum == CekSenetDurumu.Aktif || x.Durum == CekSenetDurumu.Iptal || x.Durum == CekSenetDurumu.AliciyaGonderildi));
+                            .RemoveRange(cekSenetKartlari.Where(x => x.Durum == CekSenetDurumu.Portfoyde || x.Durum == CekSenetDurumu.Iptal || x.Durum == CekSenetDurumu.AliciyaGonderildi));
 
                         cekSenetKartlari.Where(x => x.Durum == CekSenetDurumu.TahsileVerildi || x.Durum == CekSenetDurumu.CiroEdildi)
                             .ToList()
-                            .ForEach(x => x.Durum = CekSenetDurumu.Aktif);
-                        cekSenetKartlari.Where(x => x.Durum == CekSenetDurumu.BankayaVerildi)
+                            .ForEach(x => x.Durum = CekSenetDurumu.Portfoyde);
+                        cekSenetKartlari.Where(x => x.Durum == CekSenetDurumu.TahsilEdildi)
                             .ToList()
                             .ForEach(x => x.Durum = CekSenetDurumu.TahsileVerildi);
 
                         // A missing account or bank entry is not an error here, unlike in the
                         // update.
-                        var kasaHareketi = Context.Set<CariHesapHareketi>().FirstOrDefault(x => x.Modul == CariHesapHareketiModul.CekSenetBordrosu && x.ReferansId == bordro.Id);
+                        var kasaHareketi = Context.Set<CariHesapHareketi>().FirstOrDefault(x => x.Modul == CariHesapHareketiModul.CekSenetIslemleri && x.ReferansId == bordro.Id);
                         if (kasaHareketi != null)
                         {
                             Context.Set<CariHesapHareketi>().Remove(kasaHareketi);

@@ -54,7 +54,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                     // movements copy them into ReferansId.
                     sonuc += Context.SaveChanges();
 
-                    if (entity.Durum == FaturaDurumu.Onayli)
+                    if (entity.Durum == FaturaDurumu.SevkEdildi)
                     {
                         // One stock movement per non-null line, with ReferansId set to the line
                         // Id. UpdateWithTransaction later finds a line's movement by that Id.
@@ -62,7 +62,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                         {
                             var hareket = new StokHareketi
                             {
-                                Modul = StokHareketiModul.Fatura,
+                                Modul = StokHareketiModul.FaturaSatiri,
                                 Tur = (byte)entity.Tur,
                                 ReferansId = x.Id,
                                 FisNumarasi = entity.FaturaNumarasi,
@@ -201,7 +201,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                             // bank movement to it.
                             sonuc += Context.SaveChanges();
 
-                            transferBankaHareketi.Modul = BankaHareketiModul.CariHesapFisi;
+                            transferBankaHareketi.Modul = BankaHareketiModul.BankaFisi;
                             transferBankaHareketi.Tur = (byte)transferBankaFisi.Tur;
                             transferBankaHareketi.ReferansId = transferBankaFisi.Id;
                             transferBankaHareketi.Tarih = transferBankaFisi.Tarih;
@@ -216,8 +216,8 @@ namespace SOLRETOR.ERP.Repositories.Data
                     var nsr = new NumaraSablonuRepository((DataDbContext)this.Context);
                     // The counter advances only when the invoice uses the current next number. A
                     // hand-typed different number leaves it unchanged.
-                    if (nsr.GetNumara(Modul.Fatura) == entity.FaturaNumarasi)
-                        nsr.Artir(Modul.Fatura);
+                    if (nsr.GetNumara(Modul.Faturalar) == entity.FaturaNumarasi)
+                        nsr.Artir(Modul.Faturalar);
 
                     sonuc += Context.SaveChanges();
 
@@ -259,17 +259,17 @@ namespace SOLRETOR.ERP.Repositories.Data
                     // ReferansId below.
                     Context.SaveChanges();
 
-                    if (fatura.Durum == FaturaDurumu.Onayli)
+                    if (fatura.Durum == FaturaDurumu.SevkEdildi)
                     {
                         foreach (var eklenecekSatir in tumSatirlarDiger)
                         {
                             // Upsert: a line's existing movement is updated in place, otherwise a
                             // new one is created.
-                            var sh = Context.Set<StokHareketi>().FirstOrDefault(x => x.Modul == StokHareketiModul.Fatura && x.ReferansId == eklenecekSatir.Id);
+                            var sh = Context.Set<StokHareketi>().FirstOrDefault(x => x.Modul == StokHareketiModul.FaturaSatiri && x.ReferansId == eklenecekSatir.Id);
                             var update = sh != null;
                             if (sh == null)
                                 sh = new StokHareketi();
-                            sh.Modul = StokHareketiModul.Fatura;
+                            sh.Modul = StokHareketiModul.FaturaSatiri;
                             sh.Tur = (byte)fatura.Tur;
                             sh.ReferansId = eklenecekSatir.Id;
                             sh.FisNumarasi = fatura.FaturaNumarasi;
@@ -316,18 +316,18 @@ namespace SOLRETOR.ERP.Repositories.Data
                     // A pending invoice keeps no stock movements, so every movement of its saved
                     // lines is removed. This includes any just upserted above if the status
                     // changed.
-                    if (fatura.Durum == FaturaDurumu.Bekliyor)
+                    if (fatura.Durum == FaturaDurumu.SevkEdilmedi)
                     {
                         var satirIdleride = tumSatirlar.Where(x => x.Id != 0).Select(x => x.Id).ToArray();
-                        var highlarlar = Context.Set<StokHareketi>().Where(x => x.Modul == StokHareketiModul.Fatura && satirIdleride.Any(s => s == x.ReferansId)).ToList();
+                        var highlarlar = Context.Set<StokHareketi>().Where(x => x.Modul == StokHareketiModul.FaturaSatiri && satirIdleride.Any(s => s == x.ReferansId)).ToList();
                         Context.Set<StokHareketi>().RemoveRange(highlarlar); // Fatura Bekliyorsa ve kaydedilmişse stok hareketlerini sil
                     }
-                    else if (fatura.Durum == FaturaDurumu.Onayli)
+                    else if (fatura.Durum == FaturaDurumu.SevkEdildi)
                     {
                         // An approved invoice loses only the movements of deleted lines; the
                         // others were upserted above.
                         var silinecekSatirIdleri = tumSatirlar.Where(x => silinenSatirIdleri.Any(s => s == x.Id)).Select(x => x.Id).ToArray();
-                        var hightar = Context.Set<StokHareketi>().Where(x => x.Modul == StokHareketiModul.Fatura && silinecekSatirIdleri.Any(s => s == x.ReferansId)).ToList();
+                        var hightar = Context.Set<StokHareketi>().Where(x => x.Modul == StokHareketiModul.FaturaSatiri && silinecekSatirIdleri.Any(s => s == x.ReferansId)).ToList();
                         Context.Set<StokHareketi>().RemoveRange(hightar); // Fatura onaylıysa ve kaydedilmişse seçili stok hareketlerini sil
                     }
                     else { throw new NotImplementedException(string.Format("{0} tanımlanmadığından stok hareketleri işlenemiyor.", fatura.Durum.ToDisplayString())); }

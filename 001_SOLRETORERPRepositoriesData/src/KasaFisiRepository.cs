@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
-using SOLRETOR.ERP.Common.CustomException;
 using SOLRETOR.ERP.Common.Entity.Data;
 using SOLRETOR.ERP.Common.Extensions;
 using SOLRETOR.ERP.Common.Utils;
@@ -80,7 +79,7 @@ namespace SOLRETOR.ERP.Repositories.Data
             {
                 case KasaHareketiModul.KasaFisi: return ((KasaFisiTuru)tur).ToDisplayString();
                 case KasaHareketiModul.Fatura: return ((FaturaTuru)tur).ToDisplayString();
-                case KasaHareketiModul.CariHesab: return ((CariHesapFisTuru)tur).ToDisplayString();
+                case KasaHareketiModul.CariHesapFisi: return ((CariHesapFisTuru)tur).ToDisplayString();
                 default: throw new NotImplementedException();
             }
         }
@@ -121,7 +120,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                     // Shares this context, so advancing the number commits or rolls back with the
                     // voucher. Its save is not counted in the result.
                     NumaraSablonuRepository n = new NumaraSablonuRepository((DataDbContext)Context);
-                    n.Artir(Modul.KasaFisi, fis.FisNumarasi);
+                    n.Artir(Modul.KasaIslemleri, fis.FisNumarasi);
                     Context.SaveChanges();
 
                     transaction.Commit();
@@ -167,7 +166,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                     result += Context.SaveChanges();
 
                     NumaraSablonuRepository n = new NumaraSablonuRepository((DataDbContext)Context);
-                    n.Artir(Modul.KasaFisi, fis.FisNumarasi);
+                    n.Artir(Modul.KasaIslemleri, fis.FisNumarasi);
                     Context.SaveChanges();
 
                     transaction.Commit();

@@ -65,7 +65,7 @@ namespace SOLRETOR.ERP.Repositories.Data
             switch (modul)
             {
                 case KasaHareketiModul.Fatura: return ((FaturaTuru)tur).ToDisplayString();
-                case KasaHareketiModul.CariHesab: return ((CariHesapFisTuru)tur).ToDisplayString();
+                case KasaHareketiModul.CariHesapFisi: return ((CariHesapFisTuru)tur).ToDisplayString();
                 case KasaHareketiModul.KasaFisi: return ((KasaFisiTuru)tur).ToDisplayString();
                 default: throw new NotImplementedException(string.Format("{0} modülü tanımlı değil.", modul.ToDisplayString()));
             }

@@ -105,8 +105,8 @@ namespace SOLRETOR.ERP.Repositories.Data
         {
             switch (modul)
             {
-                case StokHareketiModul.Fatura: return ((FaturaTuru)tur).ToDisplayString();
-                case StokHareketiModul.DepoTransferi: return ((StokFisiTuru)tur).ToDisplayString();
+                case StokHareketiModul.FaturaSatiri: return ((FaturaTuru)tur).ToDisplayString();
+                case StokHareketiModul.StokFisi: return ((StokFisiTuru)tur).ToDisplayString();
                 default: throw new ArgumentOutOfRangeException(nameof(modul));
             }
         }
@@ -449,7 +449,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                     {
                         var stok = new Stok()
                         {
-                            Tur = StokTuru.MaliyetHesabinaDahil,
+                            Tur = StokTuru.Malzeme,
                             Kod = stokView.Kod,
                             Aciklama = stokView.Aciklama,
                             KDVAlis = stokView.AlisKDV,
@@ -470,7 +470,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                             lastKod = Sablon.Artir(lastKod);
                             stok.FiyatKartlari.Add(new StokFiyatKarti()
                             {
-                                Tur = StokFiyatKartiTuru.Alis,
+                                Tur = StokFiyatKartiTuru.AlisFiyatKarti,
                                 Kod = lastKod,
                                 Aciklama = string.Empty,
                                 KDVDahil = kdvDahil,
@@ -482,7 +482,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                             lastKod = Sablon.Artir(lastKod);
                             stok.FiyatKartlari.Add(new StokFiyatKarti()
                             {
-                                Tur = StokFiyatKartiTuru.Satis,
+                                Tur = StokFiyatKartiTuru.SatisFiyatKarti,
                                 Kod = lastKod,
                                 Aciklama = string.Empty,
                                 KDVDahil = kdvDahil,

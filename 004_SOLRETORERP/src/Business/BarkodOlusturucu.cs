@@ -1,21 +1,8 @@
 using System;
-using System.ComponentModel.DataAnnotations;
+using SOLRETOR.ERP.Common.Utils;
 
 namespace SOLRETOR.ERP.Business
 {
-    /// <summary>
-    /// Values are code lengths before the check digit, and the methods below read them with a cast;
-    /// Olustur appends one digit, giving 8 or 13.
-    /// </summary>
-    public enum BarkodTuru
-    {
-        [Display(Name = "EAN 8")] 
-        EAN8 = 7,
-        
-        [Display(Name = "EAN 13")] 
-        EAN13 = 12
-    }
-
     public class BarkodOlusturucu
     {
         public string Olustur(string kod, BarkodTuru tur)

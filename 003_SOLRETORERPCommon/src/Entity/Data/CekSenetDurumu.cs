@@ -20,6 +20,8 @@ namespace SOLRETOR.ERP.Common.Entity.Data
         [Display(Name = "Kendi Çekimiz")] KendiCekimiz = 9,
         [Display(Name = "Borç Senedimiz")] BorcSenedimiz = 10,
         [Display(Name = "Karşılığı Yok")] KarsiligiYok = 11,
-        [Display(Name = "Tahsil Edilemiyor")] TahsilEdilemiyor = 12
+        [Display(Name = "Tahsil Edilemiyor")] TahsilEdilemiyor = 12,
+        [Display(Name = "İptal Edildi")] Iptal = 13,
+        [Display(Name = "Alıcıya Gönderildi")] AliciyaGonderildi = 14
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;
 using SOLRETOR.ERP.Common.Entity.Data;
-using SOLRETOR.ERP.Common.Entity.Data.Enums;
 
 namespace SOLRETOR.ERP.Common.Validation.Data
 {

@@ -1,0 +1,8 @@
+using SOLRETOR.ERP.Common.Entity.Data;
+
+namespace SOLRETOR.ERP.Repositories.Interface.Data
+{
+    public interface ICekSenetHareketiRepository : IRepository<CekSenetHareketi>
+    {
+    }
+}

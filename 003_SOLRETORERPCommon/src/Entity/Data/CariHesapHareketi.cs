@@ -1,0 +1,27 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace SOLRETOR.ERP.Common.Entity.Data
+{
+    /// <summary>
+    /// Tur holds the type of the source record of Modul, which ReferansId points at.
+    /// </summary>
+    [Table("RD_01_CariHesapHareketi")]
+    public class CariHesapHareketi : BaseEntity
+    {
+        public CariHesapHareketiModul Modul { get; set; }
+        public byte Tur { get; set; }
+        public int ReferansId { get; set; }
+        public string FisNumarasi { get; set; }
+        public DateTime Tarih { get; set; }
+        public int CariKartId { get; set; }
+        public virtual CariKart CariKart { get; set; }
+        public double Borc { get; set; }
+        public double Alacak { get; set; }
+        public string Aciklama { get; set; }
+        public int IsyeriId { get; set; }
+        public virtual Isyeri Isyeri { get; set; }
+        public int? KasaId { get; set; }
+        public virtual Kasa Kasa { get; set; }
+    }
+}
