@@ -59,11 +59,11 @@ namespace SOLRETOR.ERP.UI.WinForm
             // visibility.
             navBarGroupEsnaf.Visible = moduller.Any(x => x == ModulMenu.Esnaf);
             navBarGroupFaturalar.Visible = moduller.Any(x => x == ModulMenu.Faturalar);
-            groupCariHesapIslemleri.Visible = moduller.Any(x => x == ModulMenu.CariHesapIslemleri);
+            groupCariHesapIslemleri.Visible = moduller.Any(x => x == ModulMenu.CariHesapFisleri);
             groupStokIslemleri.Visible = moduller.Any(x => x == ModulMenu.StokIslemleri);
             groupKasaIslemleri.Visible = moduller.Any(x => x == ModulMenu.KasaIslemleri);
             groupBankaIslemleri.Visible = moduller.Any(x => x == ModulMenu.BankaIslemleri);
-            groupCekveSenetIslemleri.Visible = moduller.Any(x => x == ModulMenu.CekSenetIslemleri);
+            groupCekveSenetIslemleri.Visible = moduller.Any(x => x == ModulMenu.CekveSenetBordrolari);
 
             // The user's start page opens only when its module is licensed.
             if (moduller.Any(x => x == _defaultSayfa))
@@ -76,7 +76,7 @@ namespace SOLRETOR.ERP.UI.WinForm
                     case ModulMenu.Faturalar:
                         OpenModule<FormFaturalar>();
                         break;
-                    case ModulMenu.CariHesapIslemleri:
+                    case ModulMenu.CariHesapFisleri:
                         OpenModule<FormCariHesapFisleri>();
                         break;
                     case ModulMenu.StokIslemleri:
@@ -86,7 +86,7 @@ namespace SOLRETOR.ERP.UI.WinForm
                     case ModulMenu.BankaIslemleri:
                         OpenModule<FormBankaFisleri>();
                         break;
-                    case ModulMenu.CekSenetIslemleri:
+                    case ModulMenu.CekveSenetBordrolari:
                         OpenModule<FormCekSenetBordrolari>();
                         break;
                     default:
