@@ -1,3 +1,4 @@
+using System.Linq;
 using SOLRETOR.ERP.Business;
 using SOLRETOR.ERP.DataAccess.Data;
 using Xunit;
@@ -13,10 +14,8 @@ public class MigrationsTests
         // CekSenetModulu starts from.
         TestDb.YeniFirma(3).Dispose();
         using (var ctx = new DataDbContext(3))
-            foreach (var tablo in CekSenetTablolari)
+            foreach (var tablo in CekSenetTablolari.Concat(new[] { "__MigrationHistory" }))
                 ctx.Database.ExecuteSqlCommand("DROP TABLE [dbo].[" + tablo + "]");
-        using (var ctx = new DataDbContext(3))
-            ctx.Database.ExecuteSqlCommand("DROP TABLE [dbo].[__MigrationHistory]");
 
         Assert.True(Migrations.IsUpgradeble(3));
         Assert.True(Migrations.Update(3));

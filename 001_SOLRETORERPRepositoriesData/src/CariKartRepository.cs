@@ -34,16 +34,17 @@ namespace SOLRETOR.ERP.Repositories.Data
             // GroupJoin acts as a left join, so accounts with no movements are still listed. The
             // Any() guard matters because SQL SUM over no rows is NULL, which cannot be stored in
             // a non-nullable number; with the guard such accounts show Borc, Alacak and Bakiye of
-            // 0. The Select after ToList builds the view in memory.
+            // 0. The sort follows the GroupJoin, which would drop it. The Select after ToList builds
+            // the view in memory.
             var resultSet = Set
                             .Where(x => x.Aktif == aktif)
-                            .OrderByDescending(x => x.EklenmeTarihi)
                             .GroupJoin(Context.Set<CariHesapHareketi>(),
                                 c => c.Id,
                                 h => h.CariKartId,
                                 (c, h) => new
                                 {
                                     c.Id,
+                                    c.EklenmeTarihi,
                                     c.Kod,
                                     c.Aciklama, 
                                     c.IlgiliAdSoyad, 
@@ -52,6 +53,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                                     Borc = !h.Any() ? 0 : h.Sum(x => x.Borc),
                                     Alacak = !h.Any() ? 0 : h.Sum(x => x.Alacak)
                                 })
+                            .OrderByDescending(x => x.EklenmeTarihi)
                             .ToList().Select(x =>
                                 new CariKartView
                                 {
@@ -86,8 +88,8 @@ namespace SOLRETOR.ERP.Repositories.Data
                     Tur = GetTur(x.Modul, x.Tur),
                     FisNumarasi = x.FisNumarasi,
                     Tarih = x.Tarih,
-                    CariAd = x.CariKart.Kod,
-                    CariKod = x.CariKart.Aciklama,
+                    CariAd = x.CariKart.Aciklama,
+                    CariKod = x.CariKart.Kod,
                     Borc = x.Borc,
                     Alacak = x.Alacak,
                     Aciklama = x.Aciklama,
@@ -102,7 +104,7 @@ namespace SOLRETOR.ERP.Repositories.Data
         /// <summary>
         /// Turns the raw tur byte into display text. The enum it is read as depends on modul, so
         /// the same byte means different things in different modules. Any modul other than the
-        /// three handled here throws, which fails the whole statement; a new CariHesapHareketiModul
+        /// four handled here throws, which fails the whole statement; a new CariHesapHareketiModul
         /// value needs its own case here.
         /// </summary>
         private string GetTur(CariHesapHareketiModul modul, byte tur)
@@ -115,6 +117,8 @@ namespace SOLRETOR.ERP.Repositories.Data
                     return ((CariHesapFisTuru)tur).ToDisplayString();
                 case CariHesapHareketiModul.BankaHareketi:
                     return ((BankaFisTuru)tur).ToDisplayString();
+                case CariHesapHareketiModul.CekSenetIslemleri:
+                    return ((CekSenetBordrosuTuru)tur).ToDisplayString();
             }
 
             throw new ArgumentOutOfRangeException(nameof(modul));
@@ -123,15 +127,15 @@ namespace SOLRETOR.ERP.Repositories.Data
         /// <summary>
         /// Proposes the next account code. When the table is empty it returns the ten-digit
         /// "0000000001". Otherwise it passes to Sablon.Artir the Kod of the active account with the
-        /// highest Id. That is the most recently inserted account, which need not hold the largest
-        /// Kod.
+        /// highest Id (of any account when none is active). That is the most recently inserted
+        /// account, which need not hold the largest Kod.
         /// </summary>
         public string GetYeniKod()
         {
             if (Set.Count() == 0)
                 return "0000000001";
 
-            string kod = Set.OrderByDescending(x => x.Id).Where(x => x.Aktif).First().Kod;
+            string kod = (Set.OrderByDescending(x => x.Id).Where(x => x.Aktif).FirstOrDefault() ?? Set.OrderByDescending(x => x.Id).First()).Kod;
             kod = Sablon.Artir(kod);
             return kod;
         }

@@ -275,10 +275,10 @@ namespace SOLRETOR.ERP.Repositories.Data
                 .Include(x => x.GrupKodu)
                 .Include(x => x.Barkodlar)
                 .Where(x => x.Aktif == aktif)
-                .OrderByDescending(x => x.EklenmeTarihi)
                 .GroupJoin(sh, s => s.Id, h => h.StokId, (s, h) => new
                 {
                     s.Id,
+                    s.EklenmeTarihi,
                     s.Kod,
                     s.Aciklama,
                     s.Birim,
@@ -289,7 +289,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                     MiktarCikis = h.Count() > 0 ? h.Sum(g => g.AnaBirimMiktarCikis) : 0,
                     MiktarGiris = h.Count() > 0 ? h.Sum(g => g.AnaBirimMiktarGiris) : 0,
                     Barkod = s.Barkodlar.FirstOrDefault()
-                }).ToList()
+                }).OrderByDescending(x => x.EklenmeTarihi).ToList()
                 .Select(x => new StokView()
                 {
                     Id = x.Id,
@@ -445,6 +445,10 @@ namespace SOLRETOR.ERP.Repositories.Data
             using (var tr = Context.Database.BeginTransaction())
                 try
                 {
+                    // The seed is read once from the database; the cards of this import continue
+                    // from it. When no card exists, the default still goes through Sablon.Artir
+                    // before any card uses it.
+                    var lastKod = Context.Set<StokFiyatKarti>().OrderByDescending(x => x.Id).FirstOrDefault()?.Kod ?? "0000000001";
                     foreach (var stokView in stoklar)
                     {
                         var stok = new Stok()
@@ -458,11 +462,6 @@ namespace SOLRETOR.ERP.Repositories.Data
                             Birim = Context.Set<Birim>().First(x => x.Kod == stokView.Birim),
                             KullanimDisi = false
                         };
-                        // The seed is read from the database, so it sees only price cards already
-                        // saved, not those added earlier in this loop. When no card exists, the
-                        // default still goes through Sablon.Artir before any card uses it.
-                        var lastKod = Context.Set<StokFiyatKarti>().OrderByDescending(x => x.Id).FirstOrDefault()?.Kod ?? "0000000001";
-
                         // A zero price creates no card. When both prices are set, the purchase
                         // card takes its code before the sales card.
                         if (stokView.AlisFiyati != 0)

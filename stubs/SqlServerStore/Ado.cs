@@ -30,16 +30,15 @@ namespace SqlServerStore
 
         public StoreConnection() { }
         public StoreConnection(string connectionString) { ConnectionString = connectionString; }
-        public override string ConnectionString { get => cs; set => cs = value ?? ""; }
-        string Get(string key) { var b = new DbConnectionStringBuilder { ConnectionString = cs }; return b.TryGetValue(key, out var o) ? o as string : null; }
-        public override string DataSource
+        /// <summary>|DataDirectory| is filled in when the string is set, so that the string names the folder: EF runs a
+        /// database initializer once per connection string, and each folder's databases need theirs.</summary>
+        public override string ConnectionString
         {
-            get
-            {
-                var dir = AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? AppDomain.CurrentDomain.BaseDirectory;
-                return (Get("Data Source") ?? "").Replace("|DataDirectory|", dir.TrimEnd('/', '\\')).Replace('\\', System.IO.Path.DirectorySeparatorChar);
-            }
+            get => cs;
+            set => cs = (value ?? "").Replace("|DataDirectory|", (AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? AppDomain.CurrentDomain.BaseDirectory).TrimEnd('/', '\\'));
         }
+        string Get(string key) { var b = new DbConnectionStringBuilder { ConnectionString = cs }; return b.TryGetValue(key, out var o) ? o as string : null; }
+        public override string DataSource => (Get("Data Source") ?? "").Replace('\\', System.IO.Path.DirectorySeparatorChar);
         public override string Database => Get("Initial Catalog") ?? "";
         internal string FilePath => System.IO.Path.Combine(DataSource, Database + ".db");
         internal Db Db => Db.Get(FilePath) ?? throw new StoreException($"Cannot open database \"{Database}\" requested by the login. The login failed.");

@@ -1,5 +1,3 @@
-using SOLRETOR.ERP.Business.Repository;
-using SOLRETOR.ERP.UI.WinForm.Assets;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -9,13 +7,11 @@ using DevExpress.XtraEditors;
 using SOLRETOR.ERP.Common.Entity.Data;
 using SOLRETOR.ERP.Common.View.Data;
 using SOLRETOR.ERP.Repositories.Interface;
-using SOLRETOR.ERP.Common.Repositories;
 using SOLRETOR.ERP.Common.Utils;
 using SOLRETOR.ERP.UI.WinForm.Modul.Aktarim;
 using SOLRETOR.ERP.UI.WinForm.Modul.CariHesapFisleri;
 using SOLRETOR.ERP.UI.WinForm.Modul.CariHesapFisleri.Basit;
 using SOLRETOR.ERP.UI.WinForm.Modul.Diger.Rapor;
-using SOLRETOR.ERP.UI.WinForm.Modul.Stoklar;
 
 namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
 {

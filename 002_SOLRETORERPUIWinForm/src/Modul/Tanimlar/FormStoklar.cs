@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using SOLRETOR.ERP.Common.Entity.Data;
 using SOLRETOR.ERP.Common.Utils;
 using SOLRETOR.ERP.Common.View.Data;
-using SOLRETOR.ERP.UI.WinForm.Assets;
 using SOLRETOR.ERP.UI.WinForm.Modul.Aktarim;
 using SOLRETOR.ERP.UI.WinForm.Modul.Diger.Rapor;
 using SOLRETOR.ERP.UI.WinForm.Modul.StokIslemleri;
