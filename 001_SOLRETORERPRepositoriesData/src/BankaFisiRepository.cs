@@ -235,7 +235,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                         {
                             Modul = CariHesapHareketiModul.BankaHareketi,
                             Tur = (byte)fis.Tur,
-                            ReferansId = fis.Id,
+                            ReferansId = x.Id,
                             FisNumarasi = fis.FisNumarasi,
                             Tarih = fis.Tarih,
                             CariKart = x.CariKart,
@@ -348,6 +348,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                         }
                     }
 
+                    Context.Set<BankaHareketi>().RemoveRange(hareketler.Where(x => silinenSatirIdleri.Any(s => s == x.Id)));
                     Context.SaveChanges();
                     tran.Commit();
                 }
@@ -376,7 +377,8 @@ namespace SOLRETOR.ERP.Repositories.Data
                     var bankaFisi = bankaFisiRepository.First(x => x.Id == fisId);
                     bankaFisiRepository.Delete(bankaFisi);
 
-                    var cariHareketleri = cariHareketiRepository.ToList(x => x.Modul == CariHesapHareketiModul.BankaHareketi && x.ReferansId == fisId);
+                    var satirIdleri = Context.Set<BankaHareketi>().Where(x => x.Modul == BankaHareketiModul.BankaFisi && x.ReferansId == fisId).Select(x => x.Id).ToList();
+                    var cariHareketleri = cariHareketiRepository.ToList(x => x.Modul == CariHesapHareketiModul.BankaHareketi && satirIdleri.Contains(x.ReferansId));
 
                     foreach (var cariHareket in cariHareketleri)
                     {

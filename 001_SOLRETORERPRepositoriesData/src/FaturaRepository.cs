@@ -43,7 +43,10 @@ namespace SOLRETOR.ERP.Repositories.Data
             // from entity.Kasa. The cash movement comes from the transfer account movement
             // instead.
             if (transferMi)
+            {
                 entity.KasaId = null;
+                entity.Kasa = null;
+            }
 
             using (var transaction = Context.Database.BeginTransaction())
             {
@@ -165,7 +168,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                             ReferansId = entity.Id,
                             FisNumarasi = entity.FaturaNumarasi,
                             Tarih = entity.Tarih,
-                            Borc = entity.Tur == FaturaTuru.SatisFaturasi ? transferCariHesapHareketi.Borc : 0,
+                            Borc = entity.Tur == FaturaTuru.SatisFaturasi ? transferCariHesapHareketi.Alacak : 0,
                             Alacak = entity.Tur == FaturaTuru.AlisFaturasi ? transferCariHesapHareketi.Borc : 0,
                             IsyeriId = entity.Depo.IsyeriId,
                             KasaId = transferCariHesapHareketi.KasaId.Value,
@@ -318,7 +321,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                     // changed.
                     if (fatura.Durum == FaturaDurumu.SevkEdilmedi)
                     {
-                        var satirIdleride = tumSatirlar.Where(x => x.Id != 0).Select(x => x.Id).ToArray();
+                        var satirIdleride = tumSatirlarDiger.Concat(silinecekSatirlar).Where(x => x.Id != 0).Select(x => x.Id).ToArray();
                         var highlarlar = Context.Set<StokHareketi>().Where(x => x.Modul == StokHareketiModul.FaturaSatiri && satirIdleride.Any(s => s == x.ReferansId)).ToList();
                         Context.Set<StokHareketi>().RemoveRange(highlarlar); // Fatura Bekliyorsa ve kaydedilmişse stok hareketlerini sil
                     }
@@ -326,7 +329,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                     {
                         // An approved invoice loses only the movements of deleted lines; the
                         // others were upserted above.
-                        var silinecekSatirIdleri = tumSatirlar.Where(x => silinenSatirIdleri.Any(s => s == x.Id)).Select(x => x.Id).ToArray();
+                        var silinecekSatirIdleri = silinecekSatirlar.Select(x => x.Id).ToArray();
                         var hightar = Context.Set<StokHareketi>().Where(x => x.Modul == StokHareketiModul.FaturaSatiri && silinecekSatirIdleri.Any(s => s == x.ReferansId)).ToList();
                         Context.Set<StokHareketi>().RemoveRange(hightar); // Fatura onaylıysa ve kaydedilmişse seçili stok hareketlerini sil
                     }
