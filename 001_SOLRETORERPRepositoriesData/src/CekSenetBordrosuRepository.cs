@@ -132,7 +132,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                         // 250 give an Alacak of 1250.
                         kasaHareketi.Alacak = bordro.Hareketler.Sum(x => x.Tutar);
                         kasaHareketi.Isyeri = bordro.Isyeri;
-                        kasaHareketi.Aciklama = $"{bordro.BordroNumarasi} numaralı 'Bankada Tahsil' bordrosu.";
+                        kasaHareketi.Aciklama = $"{bordro.BordroNumarasi} numaralı '{bordro.Tur.ToDisplayString()}' bordrosu.";
 
                         Context.Set<CariHesapHareketi>().Add(kasaHareketi);
                         Context.SaveChanges();
@@ -161,7 +161,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                         // Alacak.
                         kasaHareketi.Borc = bordro.Hareketler.Sum(x => x.Tutar);
                         kasaHareketi.Isyeri = bordro.Isyeri;
-                        kasaHareketi.Aciklama = $"{bordro.BordroNumarasi} numaralı 'Bankada Tahsil' bordrosu.";
+                        kasaHareketi.Aciklama = $"{bordro.BordroNumarasi} numaralı '{bordro.Tur.ToDisplayString()}' bordrosu.";
 
                         Context.Set<CariHesapHareketi>().Add(kasaHareketi);
                         Context.SaveChanges();
@@ -313,7 +313,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                             // Selected cards become CiroEdildi and the rest take the slip's
                             // IslemTuru. The movement type is not set here.
                             eklenenHareketler
-                                .ForEach(x => x.CekSenetKarti.Durum = secilenKartIdleri.Contains(x.CekSenetKarti.Id) ? CekSenetDurumu.CiroEdildi : bordro.IslemTuru);
+                                .ForEach(x => x.Tur = x.CekSenetKarti.Durum = secilenKartIdleri.Contains(x.CekSenetKarti.Id) ? CekSenetDurumu.CiroEdildi : bordro.IslemTuru);
                             break;
                         case CekSenetBordrosuTuru.CekCikisBankaTahsil:
                         case CekSenetBordrosuTuru.SenetCikisBankaTahsil:
@@ -372,7 +372,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                             kasaHareketi.CariKartId = bordro.CariKartId.Value;
                             kasaHareketi.Borc = 0;
                             kasaHareketi.Alacak = toplamHareketler.Sum(x => x.Tutar);
-                            kasaHareketi.Aciklama = $"{bordro.BordroNumarasi} numaralı 'Bankada Tahsil' bordrosu.";
+                            kasaHareketi.Aciklama = $"{bordro.BordroNumarasi} numaralı '{bordro.Tur.ToDisplayString()}' bordrosu.";
                         }
                         else
                         {
@@ -390,7 +390,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                             kasaHareketi.CariKartId = bordro.CariKartId.Value;
                             kasaHareketi.Borc = toplamHareketler.Sum(x => x.Tutar);
                             kasaHareketi.Alacak = 0;
-                            kasaHareketi.Aciklama = $"{bordro.BordroNumarasi} numaralı 'Bankada Tahsil' bordrosu.";
+                            kasaHareketi.Aciklama = $"{bordro.BordroNumarasi} numaralı '{bordro.Tur.ToDisplayString()}' bordrosu.";
                         }
                         else
                         {
@@ -413,6 +413,8 @@ namespace SOLRETOR.ERP.Repositories.Data
                         }
 
                         var bankayaGore = gonderilenHareketler.GroupBy(x => x.CekSenetBordrosu.BankaHesabiId).ToList();
+                        // An account left without cards on this slip loses its entry.
+                        Context.Set<BankaHareketi>().RemoveRange(Context.Set<BankaHareketi>().Where(x => x.Modul == BankaHareketiModul.CekSenetBordrosu && x.ReferansId == bordro.Id).ToList().Where(x => !bankayaGore.Any(g => g.Key == x.BankaHesabiId)));
                         foreach (var grup in bankayaGore)
                         {
                             if (!grup.Key.HasValue)
@@ -424,9 +426,9 @@ namespace SOLRETOR.ERP.Repositories.Data
                             // is found by the database query below.
                             Context.SaveChanges();
 
-                            // The entry is looked up by slip only, not by bank account. Borc is
-                            // set to the total of all resulting movements.
-                            var bankaHareketi = Context.Set<BankaHareketi>().FirstOrDefault(x => x.Modul == BankaHareketiModul.CekSenetBordrosu && x.ReferansId == bordro.Id);
+                            // The entry is looked up by slip and bank account. Borc is the total
+                            // of the resulting movements sent through that account.
+                            var bankaHareketi = Context.Set<BankaHareketi>().FirstOrDefault(x => x.Modul == BankaHareketiModul.CekSenetBordrosu && x.ReferansId == bordro.Id && x.BankaHesabiId == grup.Key.Value);
                             if (bankaHareketi == null)
                             {
                                 bankaHareketi = new BankaHareketi
@@ -446,7 +448,7 @@ namespace SOLRETOR.ERP.Repositories.Data
 
                             bankaHareketi.Tarih = bordro.BordroTarihi;
                             bankaHareketi.FisNumarasi = bordro.BordroNumarasi;
-                            bankaHareketi.Borc = toplamHareketler.Sum(x => x.Tutar);
+                            bankaHareketi.Borc = toplamHareketler.Where(x => grup.Any(g => g.CekSenetKartiId == x.CekSenetKartiId)).Sum(x => x.Tutar);
                             bankaHareketi.Alacak = 0;
                         }
                     }

@@ -42,7 +42,11 @@ namespace SOLRETOR.ERP.Repositories.Data
                     BirimFiyat = x.BirimFiyati,
                     Tutar = x.Tutar,
                     Isyeri = x.Depo.Isyeri.ToString(),
-                    Depo = x.Depo.ToString()
+                    Depo = x.Depo.ToString(),
+                    EklenmeTarihi = x.EklenmeTarihi,
+                    EkleyenKullaniciId = x.EkleyenKullaniciId,
+                    DegistirilmeTarihi = x.DegistirilmeTarihi,
+                    DegistirenKullaniciId = x.DegistirenKullaniciId
                 }).ToList();
         }
     }

@@ -43,6 +43,10 @@ namespace SOLRETOR.ERP.Common.Utils
         /// <summary>
         /// Shares the label "Barkod" with Barkod (0x43), so a lookup by label is ambiguous.
         /// </summary>
-        [Display(Name = "Barkod")] StokBarkod = 0x111
+        [Display(Name = "Barkod")] StokBarkod = 0x111,
+        [Display(Name = "Borçlu Cariler")] BorcluCariler = 0x112,
+        [Display(Name = "Alacaklı Cariler")] AlacakliCariler = 0x113,
+        [Display(Name = "Cari Hesap Ekstresi")] CariHesapEkstresi = 0x114,
+        [Display(Name = "Stok Ekstresi")] StokEkstresi = 0x115
     }
 }

@@ -50,17 +50,17 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
             // only when a new card is created in Init.
             switch (kartTuru)
             {
-                case CekSenetKartiTuru.AlinanCek:
+                case CekSenetKartiTuru.MusteriCeki:
                     _cekSenetDurumu = CekSenetDurumu.Portfoyde;
                     break;
-                case CekSenetKartiTuru.AlinanSenet:
+                case CekSenetKartiTuru.MusteriSenedi:
                     _cekSenetDurumu = CekSenetDurumu.Portfoyde;
                     break;
-                case CekSenetKartiTuru.VerilenCek:
-                    _cekSenetDurumu = CekSenetDurumu.BankaAvansinda;
+                case CekSenetKartiTuru.KendiCekimiz:
+                    _cekSenetDurumu = CekSenetDurumu.KendiCekimiz;
                     break;
-                case CekSenetKartiTuru.VerilenSenet:
-                    _cekSenetDurumu = CekSenetDurumu.BankaTeminatinda;
+                case CekSenetKartiTuru.BorcSenedimiz:
+                    _cekSenetDurumu = CekSenetDurumu.BorcSenedimiz;
                     break;
                 default:
                     // The exception follows the message box, so the caller gets no form.
@@ -105,7 +105,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
             switch (_openMode)
             {
                 case FormOpenMode.Insert:
-                    btnOk.Click += new EventHandler((s, e) => this.Ekle());
+                    btnOk.Click += new EventHandler((s, e) => this.KontrolEtKapat());
                     break;
                 // Update and Select only copy the fields into the card and close the dialog.
                 // Saving is left to the caller.
@@ -229,6 +229,15 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
             {
                 XtraMessageBox.Show("Tutar 0 olamaz.", "Dikkat", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 seTutar.Focus();
+            }
+            else if (string.IsNullOrWhiteSpace(teBorcluAlacakli.Text))
+            {
+                XtraMessageBox.Show("Borçlu/Alacaklı boş olamaz.", "Dikkat", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                teBorcluAlacakli.Focus();
+            }
+            else if (_openMode == FormOpenMode.Insert)
+            {
+                Ekle();
             }
             else
             {

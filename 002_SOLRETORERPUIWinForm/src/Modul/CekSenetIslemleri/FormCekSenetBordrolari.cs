@@ -46,27 +46,27 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
         }
         private void btnCekCikisiCariHesaba_ItemClick(object sender, ItemClickEventArgs e)
         {
-            BordroEkle(CekSenetBordrosuTuru.CekCikisiCariHesaba, CekSenetDurumu.MusteriyeSatirildi);
+            BordroEkle(CekSenetBordrosuTuru.CekCikisCariHesaba, CekSenetDurumu.CiroEdildi);
         }
         private void btnSenetCikisiCariHesaba_ItemClick(object sender, ItemClickEventArgs e)
         {
-            BordroEkle(CekSenetBordrosuTuru.SenetCikisiCariHesaba, CekSenetDurumu.MusteriyeIadeEdildi);
+            BordroEkle(CekSenetBordrosuTuru.SenetCikisCariHesaba, CekSenetDurumu.IadeEdildi);
         }
         private void btnCekCikisiBankaTahsil_ItemClick(object sender, ItemClickEventArgs e)
         {
-            BordroEkle(CekSenetBordrosuTuru.CekCikisiBankaTahsil, CekSenetDurumu.BankadaTahsilde);
+            BordroEkle(CekSenetBordrosuTuru.CekCikisBankaTahsil, CekSenetDurumu.TahsileVerildi);
         }
         private void btnSenetCikisiBankaTahsil_ItemClick(object sender, ItemClickEventArgs e)
         {
-            BordroEkle(CekSenetBordrosuTuru.SenetCikisiBankaTahsil, CekSenetDurumu.BankadaTahsilde);
+            BordroEkle(CekSenetBordrosuTuru.SenetCikisBankaTahsil, CekSenetDurumu.TahsileVerildi);
         }
         private void btnMusteriCekiBankadaTahsil_ItemClick(object sender, ItemClickEventArgs e)
         {
-            BordroEkle(CekSenetBordrosuTuru.MusteriCeki_BankadaTahsil, CekSenetDurumu.BankadaTahsilEdildi);
+            BordroEkle(CekSenetBordrosuTuru.IslemBordrosuMusteriCekiBankadaTahsil, CekSenetDurumu.TahsilEdildi);
         }
         private void btnMusteriSenediBankadaTahsil_ItemClick(object sender, ItemClickEventArgs e)
         {
-            BordroEkle(CekSenetBordrosuTuru.MusteriSenedi_BankadaTahsil, CekSenetDurumu.BankadaTahsilEdildi);
+            BordroEkle(CekSenetBordrosuTuru.IslemBordrosuMusteriSenediBankadaTahsil, CekSenetDurumu.TahsilEdildi);
         }
         /// <summary>
         /// Opens the slip dialog in insert mode with the chosen type and initial status. The null

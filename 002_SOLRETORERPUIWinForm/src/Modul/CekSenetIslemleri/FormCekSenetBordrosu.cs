@@ -68,23 +68,23 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
 
             // The designer hides the endorse and edit menu items, and only these slip types show
             // them.
-            if (_bordro.Tur == CekSenetBordrosuTuru.TahsileVerilen || _bordro.Tur == CekSenetBordrosuTuru.OdemedeVerilen)
+            if (_bordro.Tur == CekSenetBordrosuTuru.CekGirisi || _bordro.Tur == CekSenetBordrosuTuru.SenetGirisi)
             {
                 btnCekSenetDuzenle.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             }
-            else if (_bordro.Tur == CekSenetBordrosuTuru.TahsildeVerilenCekleriCiroEdenBordrosu || _bordro.Tur == CekSenetBordrosuTuru.OdemedeVerilenCekleriCiroEdenBordrosu)
+            else if (_bordro.Tur == CekSenetBordrosuTuru.CekCikisCariHesaba || _bordro.Tur == CekSenetBordrosuTuru.SenetCikisCariHesaba)
             {
                 btnCekSenetCiro.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
                 btnCekSenetDuzenle.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             }
-            else if (_bordro.Tur == CekSenetBordrosuTuru.TahsileVeren || _bordro.Tur == CekSenetBordrosuTuru.OdemeyeVeren)
+            else if (_bordro.Tur == CekSenetBordrosuTuru.CekCikisBankaTahsil || _bordro.Tur == CekSenetBordrosuTuru.SenetCikisBankaTahsil)
             {
                 lblCariKartBankaHesabi.Text = "Banka:";
             }
             else if (
-                _bordro.Tur == CekSenetBordrosuTuru.TahsildeVerilenCekleriBankayaVerenBordrosu
+                _bordro.Tur == CekSenetBordrosuTuru.IslemBordrosuMusteriCekiBankadaTahsil
                 ||
-                _bordro.Tur == CekSenetBordrosuTuru.OdemedeVerilenCekleriBankayaVerenBordrosu
+                _bordro.Tur == CekSenetBordrosuTuru.IslemBordrosuMusteriSenediBankadaTahsil
                 )
             {
                 // These types take no account or bank, and VerileriKontrolEt accepts them without
@@ -192,7 +192,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
             {
                 case ButtonPredefines.Ellipsis:
                     // These are the same types whose label reads "Banka:".
-                    if (_bordro.Tur == CekSenetBordrosuTuru.TahsileVeren || _bordro.Tur == CekSenetBordrosuTuru.OdemeyeVeren)
+                    if (_bordro.Tur == CekSenetBordrosuTuru.CekCikisBankaTahsil || _bordro.Tur == CekSenetBordrosuTuru.SenetCikisBankaTahsil)
                     {
                         BankaHesabiSec();
                     }
@@ -225,6 +225,55 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
         }
 
 
+        private void BankaHesabiSec()
+        {
+            var secilen = ListedenSec("Banka Hesabı Seç", Data.UnitOfWork.GetBankaHesaplariRepository().ToList(), false, "Kod", "Kod", "Aciklama", "Açıklama").FirstOrDefault() as BankaHesabi;
+            if (secilen == null) return;
+            _bankaHesabi = secilen;
+            _cariKart = null;
+            beCariKartBankaHesabi.EditValue = _bankaHesabi.ToString();
+        }
+
+
+        /// <summary>
+        /// Portfolio cards of the given type and status that are not on the grid yet; the checked ones join the grid and secilenler.
+        /// </summary>
+        private void CekSenetKartiSec(CekSenetKartiTuru tur, CekSenetDurumu durum, List<int> secilenler)
+        {
+            var dataSource = gridControl1.DataSource as BindingList<CekSenetKarti>;
+            var repo = Data.UnitOfWork.GetCekSenetKartlariRepository();
+            var liste = repo.ToViewList(new[] { tur }, new[] { durum }, dataSource.Select(x => x.Id).Where(x => x > 0).ToList());
+            var idler = ListedenSec("Çek/Senet Seç", liste, true, "PortfoyNumarasi", "Portföy No", "VadeTarihi", "Vade", "BorcluAlacakli", "Borçlu", "Tutar", "Tutar")
+                .Cast<CekSenetKartiView>().Select(x => x.Id).ToArray();
+            foreach (var kart in repo.ToList(idler))
+            {
+                dataSource.Add(kart);
+                secilenler.Add(kart.Id);
+            }
+        }
+
+
+        /// <summary>
+        /// A plain pick list of liste's rows (alanlar: field, caption pairs); check boxes when coklu. Returns the rows chosen on OK.
+        /// </summary>
+        private List<object> ListedenSec(string baslik, object liste, bool coklu, params string[] alanlar)
+        {
+            using (var frm = new XtraForm { Text = baslik, Width = 640, Height = 400, StartPosition = FormStartPosition.CenterParent })
+            {
+                var view = new GridView();
+                view.OptionsBehavior.Editable = false;
+                view.OptionsSelection.MultiSelect = coklu;
+                view.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CheckBoxRowSelect;
+                for (int i = 0; i < alanlar.Length; i += 2)
+                    view.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { FieldName = alanlar[i], Caption = alanlar[i + 1], Visible = true, VisibleIndex = i });
+                if (!coklu) view.DoubleClick += (s, e) => frm.DialogResult = DialogResult.OK;
+                frm.Controls.Add(new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill, MainView = view, DataSource = liste });
+                frm.Controls.Add(new SimpleButton { Text = "Seç", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK });
+                return frm.ShowDialog() == DialogResult.OK ? view.GetSelectedRows().Select(view.GetRow).ToList() : new List<object>();
+            }
+        }
+
+
         private void BilgileriNesneyeDoldur()
         {
             _bordro.BordroNumarasi = teBordroNo.Text;
@@ -249,14 +298,14 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
             // account or bank is chosen.
             if (_cariKart == null && _bankaHesabi == null)
             {
-                if (_bordro.Tur == CekSenetBordrosuTuru.TahsileVeren || _bordro.Tur == CekSenetBordrosuTuru.OdemeyeVeren)
+                if (_bordro.Tur == CekSenetBordrosuTuru.CekCikisBankaTahsil || _bordro.Tur == CekSenetBordrosuTuru.SenetCikisBankaTahsil)
                 {
                     XtraMessageBox.Show("Banka Hesabı seçmelisiniz.", "Dikkat", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else if (
-                    _bordro.Tur == CekSenetBordrosuTuru.TahsildeVerilenCekleriBankayaVerenBordrosu
+                    _bordro.Tur == CekSenetBordrosuTuru.IslemBordrosuMusteriCekiBankadaTahsil
                     ||
-                    _bordro.Tur == CekSenetBordrosuTuru.OdemedeVerilenCekleriBankayaVerenBordrosu
+                    _bordro.Tur == CekSenetBordrosuTuru.IslemBordrosuMusteriSenediBankadaTahsil
                     )
                 {
                     // These bank-giving types may have no account or bank, and they return here
@@ -360,10 +409,10 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
         {
             switch (bordroTuru)
             {
-                case CekSenetBordrosuTuru.TahsileVerilen:                   return CekSenetKartiTuru.TahsiledeAlinan;
-                case CekSenetBordrosuTuru.OdemedeVerilen:                   return CekSenetKartiTuru.OdemedeAlinan;
-                case CekSenetBordrosuTuru.TahsildeVerilenCekleriCiroEdenBordrosu:           return CekSenetKartiTuru.TahsiledeVerilenCekleriCiroEden;
-                case CekSenetBordrosuTuru.OdemedeVerilenCekleriCiroEdenBordrosu:            return CekSenetKartiTuru.OdemedeVerilenCekleriCiroEden;
+                case CekSenetBordrosuTuru.CekGirisi:                   return CekSenetKartiTuru.MusteriCeki;
+                case CekSenetBordrosuTuru.SenetGirisi:                   return CekSenetKartiTuru.MusteriSenedi;
+                case CekSenetBordrosuTuru.CekCikisCariHesaba:           return CekSenetKartiTuru.KendiCekimiz;
+                case CekSenetBordrosuTuru.SenetCikisCariHesaba:            return CekSenetKartiTuru.BorcSenedimiz;
                 default: throw new InvalidOperationException(string.Format("{0} türü için çek/senet eklenemez.", bordroTuru.ToDisplayString()));
             }
         }
@@ -377,20 +426,20 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
         {
             switch (_bordroTuru)
             {
-                case CekSenetBordrosuTuru.TahsileVeren:
-                    CekSenetKartiSec(CekSenetKartiTuru.TahsiledeAlinan, CekSenetDurumu.Cuzdan, _secilenCekSenetKartlari);
+                case CekSenetBordrosuTuru.CekCikisBankaTahsil:
+                    CekSenetKartiSec(CekSenetKartiTuru.MusteriCeki, CekSenetDurumu.Portfoyde, _secilenCekSenetKartlari);
                     break;
 
-                case CekSenetBordrosuTuru.OdemeyeVeren:
-                    CekSenetKartiSec(CekSenetKartiTuru.OdemedeAlinan, CekSenetDurumu.Cuzdan, _secilenCekSenetKartlari);
+                case CekSenetBordrosuTuru.SenetCikisBankaTahsil:
+                    CekSenetKartiSec(CekSenetKartiTuru.MusteriSenedi, CekSenetDurumu.Portfoyde, _secilenCekSenetKartlari);
                     break;
 
-                case CekSenetBordrosuTuru.TahsildeVerilenCekleriBankayaVerenBordrosu:
-                    CekSenetKartiSec(CekSenetKartiTuru.TahsiledeAlinan, CekSenetDurumu.Odemede, _secilenCekSenetKartlari);
+                case CekSenetBordrosuTuru.IslemBordrosuMusteriCekiBankadaTahsil:
+                    CekSenetKartiSec(CekSenetKartiTuru.MusteriCeki, CekSenetDurumu.TahsileVerildi, _secilenCekSenetKartlari);
                     break;
 
-                case CekSenetBordrosuTuru.OdemedeVerilenCekleriBankayaVerenBordrosu:
-                    CekSenetKartiSec(CekSenetKartiTuru.OdemedeAlinan, CekSenetDurumu.Odemede, _secilenCekSenetKartlari);
+                case CekSenetBordrosuTuru.IslemBordrosuMusteriSenediBankadaTahsil:
+                    CekSenetKartiSec(CekSenetKartiTuru.MusteriSenedi, CekSenetDurumu.TahsileVerildi, _secilenCekSenetKartlari);
                     break;
 
                 default:
@@ -404,12 +453,12 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
         {
             // 0 serves as the "no mapping" value here. Only the two endorsing slip types get a
             // card type.
-            var cekSenetKartTuru = _bordroTuru == CekSenetBordrosuTuru.TahsildeVerilenCekleriCiroEdenBordrosu ?
-                CekSenetKartiTuru.TahsiledeAlinan : _bordroTuru == CekSenetBordrosuTuru.OdemedeVerilenCekleriCiroEdenBordrosu ?
-                CekSenetKartiTuru.OdemedeAlinan : 0;
+            var cekSenetKartTuru = _bordroTuru == CekSenetBordrosuTuru.CekCikisCariHesaba ?
+                CekSenetKartiTuru.MusteriCeki : _bordroTuru == CekSenetBordrosuTuru.SenetCikisCariHesaba ?
+                CekSenetKartiTuru.MusteriSenedi : 0;
             if (cekSenetKartTuru == 0) throw new InvalidOperationException(string.Format("{0} türü için ciro işlemi tanımlı değil.", _bordroTuru.ToDisplayString()));
 
-            CekSenetKartiSec(cekSenetKartTuru, CekSenetDurumu.Cuzdan, _secilenCekSenetKartlari);
+            CekSenetKartiSec(cekSenetKartTuru, CekSenetDurumu.Portfoyde, _secilenCekSenetKartlari);
         }
 
 
@@ -427,9 +476,9 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
                 XtraMessageBox.Show("Ciro edilen kartı düzenleyemezsiniz.", "Dikkat", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else if (
-                selectedRow.Durum != CekSenetDurumu.Cuzdan
-                && selectedRow.Durum != CekSenetDurumu.SenetBasilan
-                && selectedRow.Durum != CekSenetDurumu.ProtestoEdilen)
+                selectedRow.Durum != CekSenetDurumu.Portfoyde
+                && selectedRow.Durum != CekSenetDurumu.BorcSenedimiz
+                && selectedRow.Durum != CekSenetDurumu.ProtestoEdildi)
             {
                 XtraMessageBox.Show("İşlem gören kartları düzenleyemezsiniz.", "Dikkat", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

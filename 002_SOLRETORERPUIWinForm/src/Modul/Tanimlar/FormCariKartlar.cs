@@ -255,14 +255,14 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
         private void btnAlacakliCariler_ItemClick(object sender, ItemClickEventArgs e)
         {
             var dataSet = Data.UnitOfWork.GetCariKartlarRepository().AlacakliCariler();
-            var frm = new FormRaporListe(Common.Utils.Modul.BorcluCariler, dataSet);
+            var frm = new FormRaporListe(Common.Utils.Modul.AlacakliCariler, dataSet);
             frm.ShowDialog();
         }
 
         private void btnBorcAlacakDurumu_ItemClick(object sender, ItemClickEventArgs e)
         {
             var dataSet = Data.UnitOfWork.GetCariKartlarRepository().BorcAlacakDurumu();
-            var frm = new FormRaporListe(Common.Utils.Modul.BorcAlacakDurumu, dataSet);
+            var frm = new FormRaporListe(Common.Utils.Modul.CariKartBorcAlacakDurumu, dataSet);
             frm.ShowDialog();
         }
 

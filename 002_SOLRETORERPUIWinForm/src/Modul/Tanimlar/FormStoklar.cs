@@ -211,7 +211,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
         /// </summary>
         private void btnSatisFiyatKartlari_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            StokFiyatKartiGoruntule(StokFiyatKartiTuru.Satis);
+            StokFiyatKartiGoruntule(StokFiyatKartiTuru.SatisFiyatKarti);
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
         /// </summary>
         private void btnAlisFiyatKartlari_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            StokFiyatKartiGoruntule(StokFiyatKartiTuru.Alis);
+            StokFiyatKartiGoruntule(StokFiyatKartiTuru.AlisFiyatKarti);
         }
 
         /// <summary>
@@ -412,7 +412,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
             var data = Data.UnitOfWork.GetStoklarRepository().GetStoklarDataSet(ids);
 
             //rapor
-            var frm = new FormRaporListe(SOLRETOR.ERP.Common.Utils.Modul.StokBarkodlari, data);
+            var frm = new FormRaporListe(SOLRETOR.ERP.Common.Utils.Modul.StokBarkod, data);
             frm.ShowDialog();
         }
 

@@ -20,5 +20,9 @@ namespace SOLRETOR.ERP.Common.View.Data
         public double Tutar { get; set; }
         public string Isyeri { get; set; }
         public string Depo { get; set; }
+        public DateTime EklenmeTarihi { get; set; }
+        public int? EkleyenKullaniciId { get; set; }
+        public DateTime? DegistirilmeTarihi { get; set; }
+        public int? DegistirenKullaniciId { get; set; }
     }
 }

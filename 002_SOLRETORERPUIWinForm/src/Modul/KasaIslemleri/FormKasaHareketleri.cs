@@ -1,0 +1,32 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using SOLRETOR.ERP.Common.View.Data;
+
+namespace SOLRETOR.ERP.UI.WinForm.Modul.KasaIslemleri
+{
+    public partial class FormKasaHareketleri : XtraForm
+    {
+        private readonly int _kasaId;
+
+        public FormKasaHareketleri(int kasaId)
+        {
+            InitializeComponent();
+            _kasaId = kasaId;
+            // Main matches open tabs by Text, so the box's name keeps each box in its own tab.
+            Text += " (" + Data.UnitOfWork.GetKasalarRepository().FirstOrDefault(kasaId) + ")";
+            LoadData();
+            gridView1.InitLayout("kasa_hareketleri");
+        }
+
+        private void LoadData()
+        {
+            gridControl1.DataSource = new BindingList<KasaHareketiView>(Data.UnitOfWork.GetKasaHareketleriRepository().GetViewList(_kasaId));
+        }
+
+        private void FormKasaHareketleri_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F5) LoadData();
+        }
+    }
+}
