@@ -18,7 +18,7 @@ public class CekSenetBordrosuRepositoryTests
     }
 
     [Fact]
-    public void BankadaTahsil_OneBankEntryPerAccount_OnInsertAndUpdate()
+    public void BankadaTahsil_OneBankEntryPerAccount_ThroughInsertUpdateDelete()
     {
         var t = new Tohum();
         var repo = t.Uow.GetCekSenetBordrolariRepository();
@@ -31,9 +31,15 @@ public class CekSenetBordrosuRepositoryTests
         Assert.Equal(new[] { $"{t.Hesap.Id}|800", $"{t.Pos.Id}|200" }, banka());
         Assert.All(t.Oku<CekSenetKarti>(), x => Assert.Equal(CekSenetDurumu.TahsilEdildi, x.Durum));
 
+        repo.UpdateWithTransaction(b, k, new int[0], new List<int>());
+        Assert.Equal(new[] { $"{t.Hesap.Id}|800", $"{t.Pos.Id}|200" }, banka());
         repo.UpdateWithTransaction(b, k.Take(2).ToList(), new[] { k[2].Id }, new List<int>());
         Assert.Equal(new[] { $"{t.Hesap.Id}|800" }, banka());
         Assert.Equal(CekSenetDurumu.TahsileVerildi, t.Oku<CekSenetKarti>().Single(x => x.Id == k[2].Id).Durum);
+        repo.UpdateWithTransaction(b, k, new int[0], new List<int> { k[2].Id });
+        Assert.Equal(new[] { $"{t.Hesap.Id}|800", $"{t.Pos.Id}|200" }, banka());
+        repo.DeleteWithTransaction(b.Id);
+        Assert.Empty(banka());
     }
 
     [Fact]

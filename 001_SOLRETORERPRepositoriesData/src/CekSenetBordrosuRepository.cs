@@ -515,12 +515,8 @@ namespace SOLRETOR.ERP.Repositories.Data
                             Context.Set<CariHesapHareketi>().Remove(kasaHareketi);
                         }
 
-                        // Only the first matching bank entry is removed.
-                        var bankaHareketi = Context.Set<BankaHareketi>().FirstOrDefault(x => x.Modul == BankaHareketiModul.CekSenetBordrosu && x.ReferansId == bordro.Id);
-                        if (bankaHareketi != null)
-                        {
-                            Context.Set<BankaHareketi>().Remove(bankaHareketi);
-                        }
+                        // Every bank entry of the slip (one per account) is removed.
+                        Context.Set<BankaHareketi>().RemoveRange(Context.Set<BankaHareketi>().Where(x => x.Modul == BankaHareketiModul.CekSenetBordrosu && x.ReferansId == bordro.Id));
                     }
                     else
                     {

@@ -46,7 +46,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
             // Init replaces a null card with a new one, so this must be assigned before Init runs.
             this._kart = kart;
 
-            // Received items start in the portfolio and issued ones in a bank status. This is used
+            // Received items start in the portfolio and issued ones in their own status. This is used
             // only when a new card is created in Init.
             switch (kartTuru)
             {

@@ -34,7 +34,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
         #region Form ve Liste Butonları
         /// <summary>
         /// Each add button fixes the pair passed on. Both bank-collection exits start as
-        /// BankadaTahsilde, while the two customer bank-collection slips use BankadaTahsilEdildi.
+        /// TahsileVerildi, while the two customer bank-collection slips use TahsilEdildi.
         /// </summary>
         private void btnCekGirisi_ItemClick(object sender, ItemClickEventArgs e)
         {

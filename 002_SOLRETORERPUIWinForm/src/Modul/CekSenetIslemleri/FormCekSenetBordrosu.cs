@@ -470,7 +470,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
             var visibleHandle = gridView1.GetVisibleRowHandle(handle);
             var selectedRow = gridView1.GetRow(visibleHandle) as CekSenetKarti;
             // Cards picked into this slip cannot be edited here. Other cards are editable only
-            // while in the Cuzdan, SenetBasilan or ProtestoEdilen state.
+            // while in the Portfoyde, BorcSenedimiz or ProtestoEdildi state.
             if (_secilenCekSenetKartlari.Contains(selectedRow.Id))
             {
                 XtraMessageBox.Show("Ciro edilen kartı düzenleyemezsiniz.", "Dikkat", MessageBoxButtons.OK, MessageBoxIcon.Information);
