@@ -43,17 +43,23 @@ public class CekSenetBordrosuRepositoryTests
     }
 
     [Fact]
-    public void CekCikisCariHesaba_EndorsedCardsOnInsertAndUpdate()
+    public void CekCikisCariHesaba_EndorsedAndOwnCardsOnInsertUpdateDelete()
     {
         var t = new Tohum();
         var repo = t.Uow.GetCekSenetBordrolariRepository();
         var k = Giris(t, 50, 70);
         var b = Bordro(t, CekSenetBordrosuTuru.CekCikisCariHesaba, "C1", cari: t.Cari);
+        // The list form opens this kind with AliciyaGonderildi, which new (own) cards take.
+        b.IslemTuru = CekSenetDurumu.AliciyaGonderildi;
         repo.InsertWithTransaction(b, k.Take(1).ToList(), new List<int> { k[0].Id });
-        repo.UpdateWithTransaction(b, k, new int[0], new List<int> { k[1].Id });
-        Assert.Equal("CiroEdildi CiroEdildi", string.Join(" ", t.Oku<CekSenetHareketi>().Where(x => x.CekSenetBordrosuId == b.Id).Select(x => x.Tur)));
-        Assert.Equal("CiroEdildi CiroEdildi", string.Join(" ", t.Oku<CekSenetKarti>().Select(x => x.Durum)));
+        var kendi = new CekSenetKarti { Tur = CekSenetKartiTuru.KendiCekimiz, Durum = CekSenetDurumu.KendiCekimiz, PortfoyNumarasi = "K", VadeTarihi = DateTime.Today, BorcluAlacakli = "B", Tutar = 30 };
+        repo.UpdateWithTransaction(b, k.Concat(new[] { kendi }).ToList(), new int[0], new List<int> { k[1].Id });
+        Assert.Equal("CiroEdildi CiroEdildi AliciyaGonderildi", string.Join(" ", t.Oku<CekSenetHareketi>().Where(x => x.CekSenetBordrosuId == b.Id).OrderBy(x => x.Id).Select(x => x.Tur)));
         var cari = t.Oku<CariHesapHareketi>().Single(x => x.ReferansId == b.Id);
-        Assert.Equal((120.0, "C1 numaralı 'Çek Çıkış (Cari Hesaba)' bordrosu."), (cari.Borc, cari.Aciklama));
+        Assert.Equal((150.0, "C1 numaralı 'Çek Çıkış (Cari Hesaba)' bordrosu."), (cari.Borc, cari.Aciklama));
+
+        // Deleting the slip deletes the own card it issued and puts the endorsed ones back.
+        repo.DeleteWithTransaction(b.Id);
+        Assert.Equal("Portfoyde Portfoyde", string.Join(" ", t.Oku<CekSenetKarti>().Select(x => x.Durum)));
     }
 }

@@ -179,7 +179,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                     }
                     else if (bordro.Tur == CekSenetBordrosuTuru.IslemBordrosuMusteriCekiBankadaTahsil || bordro.Tur == CekSenetBordrosuTuru.IslemBordrosuMusteriSenediBankadaTahsil)
                     {
-                        // Every card on a guarantee slip moves to BankayaVerildi before the
+                        // Every card on a guarantee slip moves to TahsilEdildi before the
                         // collection movements are checked.
                         bordro.Hareketler.ToList()
                             .ForEach(x =>
@@ -190,7 +190,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                         Context.SaveChanges();
 
 
-                        // The movements just written are BankayaVerildi, so only earlier
+                        // The movements just written are TahsilEdildi, so only earlier
                         // collection movements match. Each card must have exactly one
                         // TahsileVerildi movement, or the whole slip is rolled back. Cards in this
                         // list must not be null because Id is read directly.
@@ -311,7 +311,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                         case CekSenetBordrosuTuru.CekCikisCariHesaba:
                         case CekSenetBordrosuTuru.SenetCikisCariHesaba:
                             // Selected cards become CiroEdildi and the rest take the slip's
-                            // IslemTuru. The movement type is not set here.
+                            // IslemTuru. The movement takes the same status.
                             eklenenHareketler
                                 .ForEach(x => x.Tur = x.CekSenetKarti.Durum = secilenKartIdleri.Contains(x.CekSenetKarti.Id) ? CekSenetDurumu.CiroEdildi : bordro.IslemTuru);
                             break;
@@ -346,14 +346,14 @@ namespace SOLRETOR.ERP.Repositories.Data
                     }
 
                     Context.Set<CekSenetHareketi>().RemoveRange(silinecekSatirlar);
-                    // The double negative reduces to Aktif or Iptal, plus AliciyaGonderildi. Only
+                    // The double negative reduces to Portfoyde or Iptal, plus AliciyaGonderildi. Only
                     // cards in one of those states are deleted outright.
                     Context.Set<CekSenetKarti>().RemoveRange(silinenCekSenetKartlari.Where(x => !(x.Durum != CekSenetDurumu.Portfoyde && x.Durum != CekSenetDurumu.Iptal) || x.Durum == CekSenetDurumu.AliciyaGonderildi));
                     // This must run after the RemoveRange above. Resetting first would turn
-                    // CiroEdildi cards into Aktif ones, and they would then be deleted.
+                    // CiroEdildi cards into Portfoyde ones, and they would then be deleted.
                     silinenCekSenetKartlari.Where(x => x.Durum == CekSenetDurumu.CiroEdildi || x.Durum == CekSenetDurumu.TahsileVerildi).ToList()
                         .ForEach(x => x.Durum = CekSenetDurumu.Portfoyde);
-                    // This runs after the reset to Aktif, so a BankayaVerildi card steps back only
+                    // This runs after the reset to Portfoyde, so a TahsilEdildi card steps back only
                     // once, to TahsileVerildi.
                     silinenCekSenetKartlari.Where(x => x.Durum == CekSenetDurumu.TahsilEdildi).ToList()
                         .ForEach(x => x.Durum = CekSenetDurumu.TahsileVerildi);

@@ -46,7 +46,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
         }
         private void btnCekCikisiCariHesaba_ItemClick(object sender, ItemClickEventArgs e)
         {
-            BordroEkle(CekSenetBordrosuTuru.CekCikisCariHesaba, CekSenetDurumu.CiroEdildi);
+            BordroEkle(CekSenetBordrosuTuru.CekCikisCariHesaba, CekSenetDurumu.AliciyaGonderildi);
         }
         private void btnSenetCikisiCariHesaba_ItemClick(object sender, ItemClickEventArgs e)
         {
