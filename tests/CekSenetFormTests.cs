@@ -45,8 +45,10 @@ public class CekSenetFormTests
         UiTest.Cagir(b, "btnCekSenetEkle_ItemClick");
     }
 
-    /// <summary>A "Çek Girişi" slip for C1 with new cards of the given amounts.</summary>
-    static void Giris(Form liste, params decimal[] tutarlar)
+    static void Giris(Form liste, params decimal[] tutarlar) => Giris(liste, "Cek", tutarlar);
+
+    /// <summary>A "Çek Girişi" (or "Senet Girişi") slip for C1 with new cards of the given amounts.</summary>
+    static void Giris(Form liste, string tur, params decimal[] tutarlar)
     {
         UiTest.Diyalog<FormCekSenetBordrosu>(b =>
         {
@@ -55,7 +57,7 @@ public class CekSenetFormTests
             foreach (var t in tutarlar) KartEkle(b, t);
             Tamam(b);
         });
-        UiTest.Cagir(liste, "btnCekGirisi_ItemClick");
+        UiTest.Cagir(liste, "btn" + tur + "Girisi_ItemClick");
     }
 
     [Fact]
@@ -156,6 +158,29 @@ public class CekSenetFormTests
         }
         Assert.Empty(Data.UnitOfWork.GetCekSenetKartlariRepository().ToList());
         Assert.Empty(Data.UnitOfWork.GetCariHesapHareketleriRepository().ToList());
+    }
+
+    [Fact]
+    public void CikisCariHesaba_DeleteRemovesOwnCardAndReturnsEndorsedOne()
+    {
+        using (var liste = new FormCekSenetBordrolari())
+            foreach (var tur in new[] { "Cek", "Senet" })
+            {
+                Giris(liste, tur, 100);
+                UiTest.Diyalog<FormCekSenetBordrosu>(b =>
+                {
+                    UiTest.Diyalog<FormCariKartlar>(c => UiTest.Cagir(c, "GridSelect_KeyUp", null, new KeyEventArgs(Keys.Return)));
+                    HesapSec(b);
+                    Sec(0);
+                    UiTest.Cagir(b, "btnCekSenetCiro_ItemClick");
+                    KartEkle(b, 40);
+                    Tamam(b);
+                });
+                UiTest.Cagir(liste, "btn" + tur + "CikisiCariHesaba_ItemClick");
+                UiTest.Alan<GridView>(liste, "gridView1").FocusedRowHandle = Satirlar(liste, "Tur").ToList().FindIndex(x => x.Contains("Çıkış"));
+                UiTest.Cagir(liste, "btnSil_ItemClick");
+            }
+        Assert.Equal(new[] { "MusteriCeki|Portfoyde", "MusteriSenedi|Portfoyde" }, Data.UnitOfWork.GetCekSenetKartlariRepository().ToList().Select(x => $"{x.Tur}|{x.Durum}"));
     }
 
     [Fact]

@@ -139,15 +139,16 @@ namespace SOLRETOR.ERP.Repositories.Data
                     }
                     else if (bordro.Tur == CekSenetBordrosuTuru.CekCikisCariHesaba || bordro.Tur == CekSenetBordrosuTuru.SenetCikisCariHesaba)
                     {
-                        // Only endorsed cards change status, and the others keep theirs. These
-                        // changes are saved together with the account entry below.
+                        // Endorsed cards become CiroEdildi and the others (own cards) take the
+                        // slip's IslemTuru, as on an update. These changes are saved together with
+                        // the account entry below.
                         bordro.Hareketler
-                            .Where(x => x.Id != 0 && ciroEdilenKartIdleri.Contains(x.CekSenetKartiId))
+                            .Where(x => x.Id != 0)
                             .ToList()
                             .ForEach(x =>
                             {
-                                x.Tur = CekSenetDurumu.CiroEdildi;
-                                x.CekSenetKarti.Durum = CekSenetDurumu.CiroEdildi;
+                                x.Tur = ciroEdilenKartIdleri.Contains(x.CekSenetKartiId) ? CekSenetDurumu.CiroEdildi : bordro.IslemTuru;
+                                x.CekSenetKarti.Durum = x.Tur;
                             });
 
                         var kasaHareketi = new CariHesapHareketi();

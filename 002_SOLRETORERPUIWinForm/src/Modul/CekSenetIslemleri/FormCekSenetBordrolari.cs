@@ -50,7 +50,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
         }
         private void btnSenetCikisiCariHesaba_ItemClick(object sender, ItemClickEventArgs e)
         {
-            BordroEkle(CekSenetBordrosuTuru.SenetCikisCariHesaba, CekSenetDurumu.IadeEdildi);
+            BordroEkle(CekSenetBordrosuTuru.SenetCikisCariHesaba, CekSenetDurumu.AliciyaGonderildi);
         }
         private void btnCekCikisiBankaTahsil_ItemClick(object sender, ItemClickEventArgs e)
         {
