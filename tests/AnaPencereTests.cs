@@ -10,7 +10,7 @@ using Xunit;
 
 public class AnaPencereTests
 {
-    static Login GirisYap(string sifre)
+    internal static Login GirisYap(string sifre)
     {
         var login = new Login();
         UiTest.Alan<TextEdit>(login, "teKullaniciAdi").Text = "admin";

@@ -8,19 +8,22 @@ public class MigrationsTests
     static readonly string[] CekSenetTablolari = { "RD_01_CekSenetBordrosu", "RD_01_CekSenetHareketi", "RD_01_CekSenetKarti" };
 
     [Fact]
-    public void Update_AppliesCekSenetModulu()
+    public void NewDatabaseIsUpToDate_OneFromBeforeCekSenetModuluUpgradedByLogin()
     {
-        // A new company database without the cheque tables and without history stands where
+        TestDb.YeniFirma().Dispose();
+        Assert.False(Migrations.IsUpgradeble(1));
+        Assert.True(Migrations.Update(1));
+
+        // Without the cheque tables and without history, the database stands where
         // CekSenetModulu starts from.
-        TestDb.YeniFirma(3).Dispose();
-        using (var ctx = new DataDbContext(3))
+        using (var ctx = new DataDbContext(1))
             foreach (var tablo in CekSenetTablolari.Concat(new[] { "__MigrationHistory" }))
                 ctx.Database.ExecuteSqlCommand("DROP TABLE [dbo].[" + tablo + "]");
+        Assert.True(Migrations.IsUpgradeble(1));
 
-        Assert.True(Migrations.IsUpgradeble(3));
-        Assert.True(Migrations.Update(3));
-        Assert.False(Migrations.IsUpgradeble(3));
-        using (var ctx = new DataDbContext(3))
+        AnaPencereTests.GirisYap("admin");
+        Assert.False(Migrations.IsUpgradeble(1));
+        using (var ctx = new DataDbContext(1))
             foreach (var tablo in CekSenetTablolari)
                 ctx.Database.ExecuteSqlCommand("SELECT * FROM [dbo].[" + tablo + "]");
     }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using SOLRETOR.ERP.Business;
 using SOLRETOR.ERP.Business.UnitOfWork;
 using SOLRETOR.ERP.Common.Entity.Master;
 
@@ -59,11 +60,13 @@ namespace SOLRETOR.ERP.UI.WinForm
             Session.Ad = kullanici.Ad;
             Session.Soyad = kullanici.Soyad;
 
-            // The company database is created on the first login to that company.
+            // The company database is created on the first login to that company, and an older
+            // one gets the migrations it lacks.
             using (var dataUoW = new DataUnitOfWork(Session.FirmaNumarasi))
             {
                 dataUoW.FirmaOlustur();
             }
+            if (Migrations.IsUpgradeble(Session.FirmaNumarasi)) Migrations.Update(Session.FirmaNumarasi);
 
             DialogResult = DialogResult.OK;
         }

@@ -2,6 +2,8 @@ using System;
 using System.Configuration;
 using System.Data.Common;
 using System.Data.Entity;
+using System.Data.Entity.Migrations;
+using System.Data.Entity.Migrations.History;
 using System.Data.Entity.ModelConfiguration.Conventions;
 using System.Linq;
 using SOLRETOR.ERP.Common.Entity.Data;
@@ -10,8 +12,10 @@ namespace SOLRETOR.ERP.DataAccess.Data
 {
     /// <summary>
     /// One company's database. The "DataDbContext" connection string takes the company number in
-    /// {0}. An existing database is used as it is; only VeritabaniOlusturmasinaIzinVer lets the
-    /// first query create a missing one.
+    /// {0}. An existing database is used as it is. Until VeritabaniOlusturmasinaIzinVer runs, a
+    /// query on a missing database fails; once it has run, Entity Framework keeps its initializer
+    /// for every DataDbContext of the process, so the first query of any of them creates a missing
+    /// database.
     /// </summary>
     public class DataDbContext : DbContext
     {
@@ -28,7 +32,26 @@ namespace SOLRETOR.ERP.DataAccess.Data
 
         public void VeritabaniOlusturmasinaIzinVer()
         {
-            Database.SetInitializer(new CreateDatabaseIfNotExists<DataDbContext>());
+            Database.SetInitializer(new VeritabaniOlusturucu());
+        }
+
+        /// <summary>
+        /// Creates a missing database from the current model, then records every migration of the
+        /// code as applied in it, so that none of them counts as pending there.
+        /// </summary>
+        class VeritabaniOlusturucu : CreateDatabaseIfNotExists<DataDbContext>
+        {
+            protected override void Seed(DataDbContext context)
+            {
+                var yapilandirma = new Migrations.Configuration();
+                using (var gecmis = new HistoryContext(context.Database.Connection, null))
+                {
+                    var ilk = gecmis.History.Single();
+                    foreach (var migration in new DbMigrator(yapilandirma, context).GetLocalMigrations())
+                        gecmis.History.Add(new HistoryRow { MigrationId = migration, ContextKey = yapilandirma.ContextKey, Model = ilk.Model, ProductVersion = ilk.ProductVersion });
+                    gecmis.SaveChanges();
+                }
+            }
         }
 
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
