@@ -112,15 +112,27 @@ public class TanimFormlariTests
     }
 
     [Fact]
-    public void Tema_ChangesTheLookOfOpenWindows()
+    public void Tema_Koyu_ColoursAnOpenGridAndALaterWindow_StandartRestores()
     {
-        using (var acik = new FormNumaraSablonlari())
+        var koyu = Color.FromArgb(45, 45, 48);
+        DataGridView Izgara(Form f) => Grid(f).GridControl.Controls.OfType<DataGridView>().Single();
+        using (var acik = new FormBirimler(FormOpenMode.Update))
+        using (var sonra = new FormKasalar(FormOpenMode.Insert))
         using (var tema = new FormTheme())
         {
             acik.Show();
+            var ilk = new[] { acik.BackColor, Izgara(acik).BackgroundColor, Izgara(acik).DefaultCellStyle.BackColor };
             UiTest.Alan<ComboBoxEdit>(tema, "cmbTema").EditValue = "Koyu";
             UiTest.Cagir(tema, "btnTamam_Click");
-            Assert.Equal(Color.FromArgb(45, 45, 48), acik.BackColor);
+            sonra.Show();
+            foreach (var f in new Form[] { acik, sonra })
+                Assert.Equal(new[] { koyu, koyu, koyu, Color.WhiteSmoke, koyu, Color.WhiteSmoke },
+                    new[] { f.BackColor, Izgara(f).BackgroundColor, Izgara(f).DefaultCellStyle.BackColor, Izgara(f).DefaultCellStyle.ForeColor,
+                        Izgara(f).ColumnHeadersDefaultCellStyle.BackColor, Izgara(f).ColumnHeadersDefaultCellStyle.ForeColor });
+
+            UiTest.Alan<ComboBoxEdit>(tema, "cmbTema").EditValue = "Standart";
+            UiTest.Cagir(tema, "btnTamam_Click");
+            Assert.Equal(ilk, new[] { acik.BackColor, Izgara(acik).BackgroundColor, Izgara(acik).DefaultCellStyle.BackColor });
         }
     }
 }

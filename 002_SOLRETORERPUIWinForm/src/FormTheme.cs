@@ -1,25 +1,24 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
+using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 
 namespace SOLRETOR.ERP.UI.WinForm
 {
     /// <summary>
-    /// Tema seçimi: seçilen renkler açık olan bütün pencerelere uygulanır.
+    /// Tema seçimi: seçilen görünüm açık olan ve sonra açılan bütün pencerelere uygulanır.
     /// </summary>
     public partial class FormTheme : XtraForm
     {
         /// <summary>
-        /// Theme name, then back and fore colour.
+        /// Theme name, then the skin that draws it.
         /// </summary>
-        private static readonly Dictionary<string, Color[]> Temalar = new Dictionary<string, Color[]>
+        private static readonly Dictionary<string, string> Temalar = new Dictionary<string, string>
         {
-            { "Standart", new[] { SystemColors.Control, SystemColors.ControlText } },
-            { "Koyu", new[] { Color.FromArgb(45, 45, 48), Color.WhiteSmoke } },
-            { "Mavi", new[] { Color.LightSteelBlue, Color.Navy } },
+            { "Standart", "DevExpress Style" },
+            { "Koyu", "Visual Studio 2013 Dark" },
+            { "Mavi", "Blue" },
         };
 
         public FormTheme()
@@ -31,12 +30,7 @@ namespace SOLRETOR.ERP.UI.WinForm
 
         private void btnTamam_Click(object sender, EventArgs e)
         {
-            var renkler = Temalar[(string)cmbTema.EditValue];
-            foreach (var form in Application.OpenForms.Cast<Form>())
-            {
-                form.BackColor = renkler[0];
-                form.ForeColor = renkler[1];
-            }
+            UserLookAndFeel.Default.SetSkinStyle(Temalar[(string)cmbTema.EditValue]);
             DialogResult = DialogResult.OK;
         }
     }

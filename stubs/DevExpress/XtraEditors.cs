@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
@@ -17,6 +18,13 @@ namespace DevExpress.XtraEditors
     public class XtraForm : Form
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        /// <summary>A window opened later takes the current skin too.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            UserLookAndFeel.Default.Uygula(this);
+        }
     }
 
     public static class XtraMessageBox
