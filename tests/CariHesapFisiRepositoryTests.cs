@@ -19,6 +19,7 @@ public class CariHesapFisiRepositoryTests
         var repo = t.Uow.GetCariHesapFisleriRepository();
         var fis = Fis(t, "0000000001", t.Kasa);
         Assert.Equal(4, repo.AddWithTransaction(fis, new[] { Satir(t, 100, 0), Satir(t, 0, 30) }));
+        Assert.Equal(0, repo.AddWithTransaction(Fis(t, new string('9', 51), t.Kasa), new[] { Satir(t, 5, 0) }));
         var kasasiz = Fis(t, "EL-1", null);
         Assert.Equal(2, repo.AddWithTransaction(kasasiz, new[] { Satir(t, 40, 0) }));
 

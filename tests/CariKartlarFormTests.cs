@@ -119,6 +119,10 @@ public class CariKartlarFormTests
         var satir = izgara.GetRowDisplayRectangle(0, false);
         UiTest.Cagir(UiTest.Alan<GridView>(secim, "gridView1"), "CiftTiklandi", new MouseEventArgs(MouseButtons.Left, 2, satir.X + 20, satir.Y + 5, 0));
         Assert.Equal(("C1", DialogResult.OK), (secim.SelectedRow?.Kod, secim.DialogResult));
+
+        secim = new FormCariKartlar(FormOpenMode.Select);
+        UiTest.Cagir(secim, "btnCariKartSil_ItemClick");
+        Assert.Equal((0, DialogResult.None), (Satirlar(secim).Count, secim.DialogResult));
     }
 
     [Fact]

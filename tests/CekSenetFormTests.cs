@@ -126,12 +126,17 @@ public class CekSenetFormTests
         using (var liste = new FormCekSenetBordrolari())
         {
             Giris(liste, 100, 250);
+            var sube = new Isyeri { Kod = "02", Aciklama = "ŞUBE" };
+            Data.UnitOfWork.GetCekSenetBordrolariRepository().ToList().Single().Isyeri = sube;
+            Data.UnitOfWork.SaveChanges();
             UiTest.Diyalog<FormCekSenetBordrosu>(b => { KartEkle(b, 40); UiTest.Cagir(b, "btnCekSenetSil_ItemClick"); Tamam(b); });
             UiTest.Cagir(liste, "btnDuzenle_ItemClick");
             Assert.Equal(new[] { "0000000001|290" }, Satirlar(liste, "BordroNo", "ToplamTutar"));
         }
         Assert.Equal(new[] { 250f, 40f }, Data.UnitOfWork.GetCekSenetKartlariRepository().ToList().Select(x => x.Tutar));
         Assert.Equal(290, Data.UnitOfWork.GetCariHesapHareketleriRepository().ToList().Single().Alacak);
+        using (var uow = new SOLRETOR.ERP.Business.UnitOfWork.DataUnitOfWork(1))
+            Assert.Equal("02", uow.GetCekSenetBordrolariRepository().ToList().Single().Isyeri.Kod);
     }
 
     [Fact]
@@ -204,5 +209,10 @@ public class CekSenetFormTests
         }
         Assert.Equal(new[] { "Tutar 0 olamaz.", "Borçlu/Alacaklı boş olamaz.", "0" }, mesajlar);
         Assert.Equal("0000000001|75|Veli|Portföyde", Data.UnitOfWork.GetCekSenetKartlariRepository().ToViewList(null, null, null).Select(x => $"{x.PortfoyNumarasi}|{x.Tutar}|{x.BorcluAlacakli}|{x.Durum}").Single());
+        using (var f = new FormCekSenet(FormOpenMode.View, CekSenetKartiTuru.MusteriCeki, Data.UnitOfWork.GetCekSenetKartlariRepository().ToList().Single()))
+        {
+            UiTest.Cagir(f, "FormCekSenet_PreviewKeyDown", null, new PreviewKeyDownEventArgs(Keys.F2));
+            Assert.Equal(DialogResult.None, f.DialogResult);
+        }
     }
 }

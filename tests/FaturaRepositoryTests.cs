@@ -53,6 +53,7 @@ public class FaturaRepositoryTests
         t.Uow.GetFaturalarRepository().Insert(f, true, chf, chh, bf, bh);
 
         Assert.Null(t.Oku<Fatura>().Single().KasaId);
+        t.Uow.GetFaturalarRepository().UpdateWithTransaction(f, new int[0]);
         var kh = t.Oku<KasaHareketi>().Single();
         Assert.Equal((f.Id, t.Kasa2.Id, 80.0, 0.0), (kh.ReferansId, kh.KasaId, kh.Borc, kh.Alacak));
         Assert.Equal(new[] { (CariHesapHareketiModul.Fatura, f.Id, 200.0, 0.0), (CariHesapHareketiModul.CariHesapFisi, chf.Id, 0.0, 80.0) },

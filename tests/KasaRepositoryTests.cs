@@ -48,7 +48,7 @@ public class KasaRepositoryTests
         t.Uow.SaveChanges();
 
         var repo = new DataUnitOfWork(1).GetKasalarRepository();
-        Assert.Equal(new[] { ("K1", 370.0), ("K2", 0.0) }, repo.GetViewToList().Select(x => (x.Kod, x.Bakiye)));
+        Assert.Equal(new[] { ("K1", 300.0), ("K2", 0.0) }, repo.GetViewToList().Select(x => (x.Kod, x.Bakiye)));
         var ds = repo.GetEkstreDataSet(t.Kasa.Id);
         Assert.Equal("Kasa Bir", ds.Tables["Genel"].Rows[0]["Aciklama"]);
         Assert.Equal(new[] { ("Satış Faturası", 500.0), ("Mahsup Alacak", -200.0) },

@@ -224,6 +224,10 @@ public class StoklarFormTests
         Bas("btnBarkoduOlmayanlar_ItemClick");
         Assert.Equal(new[] { "S2", "S3" }, Satirlar(form).OrderBy(x => x));
         Assert.True(Alan<BarButtonItem>(form, "btnBarkodUret").Enabled);
+        Bas("btnKullanimDisiKartlar_ItemClick");
+        Assert.False(Alan<BarButtonItem>(form, "btnBarkodUret").Enabled);
+        Yenile();
+        Bas("btnBarkoduOlmayanlar_ItemClick");
         UiTest.Diyalog<FormBarkodOlusturucu>(f =>
         {
             Alan<ComboBoxEdit>(f, "cmbTur").EditValue = BarkodTuru.EAN13;

@@ -257,6 +257,8 @@ namespace SOLRETOR.ERP.Repositories.Data
                     // Kept lines plus new lines: every line that still needs a stock movement.
                     var tumSatirlarDiger = tumSatirlar.Where(x => !silinenSatirIdleri.Any(s => s == x.Id)).ToList();
                     var silinecekSatirlar = tumSatirlar.Where(x => silinenSatirIdleri.Any(s => s == x.Id)).ToList();
+                    // The cash box the invoice had before this edit, read before the save below.
+                    var eskiKasaId = Context.Entry(fatura).Property(x => x.KasaId).OriginalValue;
 
                     // Saves the invoice and new lines first so new lines have real Ids to use as
                     // ReferansId below.
@@ -363,11 +365,12 @@ namespace SOLRETOR.ERP.Repositories.Data
                             Context.Set<CariHesapHareketi>().Add(cha);
                     }
 
-                    // Same upsert-or-remove rule for the invoice's cash movement.
+                    // Same upsert-or-remove rule for the invoice's cash movement. A transfer invoice,
+                    // which had no cash box of its own, keeps the cash movement of its transfer.
                     var kha = Context.Set<KasaHareketi>().FirstOrDefault(x => x.Modul == KasaHareketiModul.Fatura && x.ReferansId == fatura.Id);
                     if (fatura.Kasa == null)
                     {
-                        if (kha != null) Context.Set<KasaHareketi>().Remove(kha);
+                        if (kha != null && eskiKasaId != null) Context.Set<KasaHareketi>().Remove(kha);
                     }
                     else
                     {

@@ -20,13 +20,12 @@ namespace SOLRETOR.ERP.Repositories.Data
 
         public List<KasaView> GetViewToList()
         {
-            // The balance counts every movement of a cash box, with no Aktif filter, while the
-            // statement below shows only active ones. Example: debits 500 and credits 200 give
-            // Bakiye 300.
+            // The balance counts the active movements of a cash box, as the statement below
+            // shows them. Example: debits 500 and credits 200 give Bakiye 300.
             return Set
                 .GroupJoin
                 (
-                    Context.Set<KasaHareketi>(),
+                    Context.Set<KasaHareketi>().Where(x => x.Aktif),
                     k => k.Id,
                     h => h.KasaId,
                     (k, h) => new

@@ -80,6 +80,7 @@ namespace SOLRETOR.ERP.UI.WinForm
                         OpenModule<FormCariHesapFisleri>();
                         break;
                     case ModulMenu.StokIslemleri:
+                        OpenModule<FormStokIslemleriFisler>();
                         break;
                     case ModulMenu.KasaIslemleri:
                         break;
@@ -197,6 +198,7 @@ namespace SOLRETOR.ERP.UI.WinForm
 
             if (form.SelectedRow != null)
                 OpenModule(new FormKasaIFisleri(form.SelectedRow.Id));
+            form.Dispose();
         }
 
         private void btnKasaIslemleriHareketler_LinkClicked(object sender, NavBarLinkEventArgs e)
@@ -206,6 +208,7 @@ namespace SOLRETOR.ERP.UI.WinForm
 
             if (form.SelectedRow != null)
                 OpenModule(new FormKasaHareketleri(form.SelectedRow.Id));
+            form.Dispose();
         }
 
         #endregion
@@ -293,12 +296,15 @@ namespace SOLRETOR.ERP.UI.WinForm
         void OpenModule(XtraForm form)
         {
             // Open tabs are matched by caption text. If a page with the same Text is already open,
-            // it is only selected and the new form is never shown. Two different forms with the
-            // same Text therefore share one tab.
+            // it is only selected and the new form is disposed unshown. Two different forms with
+            // the same Text therefore share one tab.
             var pageCaption = xtraTabbedMdiManager.Pages.FirstOrDefault(x => x.Text == form.Text);
             
             if (pageCaption != null)
+            {
                 xtraTabbedMdiManager.SelectedPage = pageCaption;
+                form.Dispose();
+            }
             else
             {
                 form.MdiParent = this;

@@ -249,8 +249,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
 
-        public int GetVisibleRowHandle(int rowVisibleIndex) => rowVisibleIndex;
-
         public object GetRowCellValue(int rowHandle, string fieldName) => Deger(GetRow(rowHandle), fieldName);
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => GetRowCellValue(rowHandle, column.FieldName);

@@ -247,11 +247,12 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
         }
 
         /// <summary>
-        /// F2 runs the same zero-amount check and closes with OK once it passes.
+        /// F2 does what OK does: the same checks, then the save or OK once they pass. View mode
+        /// has no OK, so F2 does nothing there.
         /// </summary>
         private void FormCekSenet_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyCode == Keys.F2)
+            if (e.KeyCode == Keys.F2 && _openMode != FormOpenMode.View)
             {
                 this.KontrolEtKapat();
             }

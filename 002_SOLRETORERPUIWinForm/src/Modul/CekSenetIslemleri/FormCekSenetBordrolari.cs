@@ -81,6 +81,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
             {
                 LoadData();
             }
+            frm.Dispose();
         }
         private void btnDuzenle_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -94,6 +95,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
             {
                 LoadData();
             }
+            frm.Dispose();
 
         }
         private void btnSil_ItemClick(object sender, ItemClickEventArgs e)
@@ -139,6 +141,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
             // View mode does not reload the grid afterwards.
             FormCekSenetBordrosu frm = new FormCekSenetBordrosu(FormOpenMode.View, default(CekSenetBordrosuTuru), default(CekSenetDurumu), selectedCekSenetBordrosu.Id);
             frm.ShowDialog();
+            frm.Dispose();
         }
         #endregion
     }

@@ -123,12 +123,12 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
             var dataSource = new BindingList<CekSenetKarti>(_bordro.Hareketler.Select(x => x.CekSenetKarti).ToList());
             gridControl1.DataSource = dataSource;
 
-            // Only the first workplace is selected. If there are none, nothing is selected and
-            // VerileriKontrolEt rejects the save.
+            // A stored slip shows its own workplace, a new one the first. If there are none,
+            // nothing is selected and VerileriKontrolEt rejects the save.
             cbIsyeri.Properties.Items.AddRange(Data.UnitOfWork.GetIsyerleriRepository().ToList());
             if (cbIsyeri.Properties.Items.Count > 0)
             {
-                cbIsyeri.SelectedItem = cbIsyeri.Properties.Items[0];
+                cbIsyeri.SelectedItem = _bordro.Isyeri ?? cbIsyeri.Properties.Items[0];
             }
             cbIsyeri.ReadOnly = readOnly;
 
@@ -222,6 +222,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
                 _bankaHesabi = null;
                 beCariKartBankaHesabi.EditValue = _cariKart.ToString();
             }
+            frm.Dispose();
         }
 
 
@@ -399,6 +400,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
                 dataSource.Add(frm.Selected);
                 _sonEklenenPortfoyNumarasi = frm.Selected.PortfoyNumarasi;
             }
+            frm.Dispose();
         }
 
 
@@ -467,8 +469,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
             var rows = gridView1.GetSelectedRows();
             if (rows.Length == 0) return;
             var handle = rows[0];
-            var visibleHandle = gridView1.GetVisibleRowHandle(handle);
-            var selectedRow = gridView1.GetRow(visibleHandle) as CekSenetKarti;
+            var selectedRow = gridView1.GetRow(handle) as CekSenetKarti;
             // Cards picked into this slip cannot be edited here. Other cards are editable only
             // while in the Portfoyde, BorcSenedimiz or ProtestoEdildi state.
             if (_secilenCekSenetKartlari.Contains(selectedRow.Id))
@@ -492,6 +493,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
                     // passed to the dialog.
                     gridView1.RefreshData();
                 }
+                frm.Dispose();
             }
         }
 

@@ -139,8 +139,9 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
                     if (affectedRows == 1)
                     {
                         // When this form was opened with ShowDialog, assigning DialogResult also
-                        // closes it.
-                        DialogResult = DialogResult.OK;
+                        // closes it. A picker stays open, since no card was picked.
+                        if (_formOpenMode != FormOpenMode.Select)
+                            DialogResult = DialogResult.OK;
                         LoadData();
                     }
                     else

@@ -116,6 +116,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
                 //verileri yenile
                 LoadData();
             }
+            frm.Dispose();
         }
 
         /// <summary>
@@ -123,11 +124,11 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
         /// </summary>
         private void btnStokDuzenle_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            // The check counts checked rows, but the form is opened for the focused row.
+            // The form is opened for the first checked row.
             if (gridView1.GetSelectedRows().Length == 0)
                 return;
 
-            var stok = gridView1.GetFocusedRow() as StokView;
+            var stok = gridView1.GetRow(gridView1.GetSelectedRows()[0]) as StokView;
 
             var frm = new FormStok(FormOpenMode.Update, stok.Id);
             var result = frm.ShowDialog();
@@ -137,6 +138,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
                 //verileri yenile
                 LoadData();
             }
+            frm.Dispose();
         }
 
         /// <summary>
@@ -193,7 +195,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
             if (gridView1.GetSelectedRows().Length == 0)
                 return;
 
-            var stok = gridView1.GetFocusedRow() as StokView;
+            var stok = gridView1.GetRow(gridView1.GetSelectedRows()[0]) as StokView;
 
             var frm = new FormStok(FormOpenMode.View, stok.Id);
             var result = frm.ShowDialog();
@@ -204,6 +206,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
                 //verileri yenile
                 LoadData();
             }
+            frm.Dispose();
         }
 
         /// <summary>
@@ -244,6 +247,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
                 //verileri yenile
                 LoadData();
             }
+            frm.Dispose();
         }
 
         /// <summary>
@@ -260,6 +264,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
             //ekstre formu
             var frm = new FormStokIslemleriHareketler(stok.Id);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>
@@ -276,6 +281,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
 
             var frm = new FormRaporListe(SOLRETOR.ERP.Common.Utils.Modul.StokEkstresi, data);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>
@@ -285,8 +291,10 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
         {
             //sadece kullanım dışı kartlar çekiliyor
             var data = Data.UnitOfWork.GetStoklarRepository().GetViewToList(false);
-            // F5 or any reload switches the grid back to active cards.
+            // F5 or any reload switches the grid back to active cards. The list is not the
+            // barcode-less one, so barcode generation is off.
             gridControl1.DataSource = new BindingList<StokView>(data);
+            btnBarkodUret.Enabled = false;
         }
 
         /// <summary>
@@ -354,6 +362,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
             {
                 LoadData();
             }
+            frm.Dispose();
         }
 
         /// <summary>
@@ -414,6 +423,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
             //rapor
             var frm = new FormRaporListe(SOLRETOR.ERP.Common.Utils.Modul.StokBarkod, data);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>
@@ -430,6 +440,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
             {
                 LoadData();
             }
+            frm.Dispose();
         }
         
         #endregion
