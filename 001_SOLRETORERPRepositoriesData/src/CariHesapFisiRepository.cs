@@ -131,7 +131,8 @@ namespace SOLRETOR.ERP.Repositories.Data
 				{
 					transaction.Rollback();
 					// Any failure rolls back all three saves and is reported as 0 rather than
-					// thrown. What this call added is detached, so no later save retries it.
+					// thrown. The voucher and every entry still waiting to be added are detached, so no
+					// later save retries them.
 					foreach (var kayit in Context.ChangeTracker.Entries().Where(x => x.State == EntityState.Added || x.Entity == fis).ToList())
 						kayit.State = EntityState.Detached;
 					return 0;
