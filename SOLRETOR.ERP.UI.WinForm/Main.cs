@@ -298,11 +298,11 @@ namespace SOLRETOR.ERP.UI.WinForm
             // Open tabs are matched by caption text. If a page with the same Text is already open,
             // it is only selected and the new form is disposed unshown. Two different forms with
             // the same Text therefore share one tab.
-            var pageCaption = xtraTabbedMdiManager.Pages.FirstOrDefault(x => x.Text == form.Text);
+            var sayfa = xtraTabbedMdiManager.Pages.FirstOrDefault(x => x.Text == form.Text);
             
-            if (pageCaption != null)
+            if (sayfa != null)
             {
-                xtraTabbedMdiManager.SelectedPage = pageCaption;
+                xtraTabbedMdiManager.SelectedPage = sayfa;
                 form.Dispose();
             }
             else

@@ -102,10 +102,10 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri
         {
             // Deletes the first selected row handle, which is read from the selection rather than
             // the focused row used by edit and view. An empty selection does nothing.
-            var index = gridView1.GetSelectedRows();
-            if (index.Length == 0) return;
-            var gId = index[0];
-            var bordro = (CekSenetBordrosuView)gridView1.GetRow(gId);
+            var rows = gridView1.GetSelectedRows();
+            if (rows.Length == 0) return;
+            var handle = rows[0];
+            var bordro = (CekSenetBordrosuView)gridView1.GetRow(handle);
 
 
             // Refuses deletion before asking for confirmation, so a slip with processed rows never

@@ -26,16 +26,17 @@ namespace SOLRETOR.ERP.Repositories.Data
                .ToList();
         }
         /// <summary>
-        /// x is the tracked instance and may carry unsaved edits. dx is re-read without tracking,
-        /// so it holds the stored Tur. An unchanged Tur is always allowed. A changed Tur is allowed
-        /// only when no active transaction uses the account. An unknown id throws.
+        /// hesap is the tracked instance and may carry unsaved edits. kayitliHesap is re-read
+        /// without tracking, so it holds the stored Tur. An unchanged Tur is always allowed. A
+        /// changed Tur is allowed only when no active transaction uses the account. An unknown id
+        /// throws.
         /// </summary>
         public bool DegistirilebilirMi(int bankaHesabiId)
         {
-            BankaHesabi x = Set.First(w => w.Id == bankaHesabiId);
-            BankaHesabi dx = Set.AsNoTracking().First(w => w.Id == bankaHesabiId);
+            BankaHesabi hesap = Set.First(w => w.Id == bankaHesabiId);
+            BankaHesabi kayitliHesap = Set.AsNoTracking().First(w => w.Id == bankaHesabiId);
 
-            if (x.Tur == dx.Tur)
+            if (hesap.Tur == kayitliHesap.Tur)
                 return true;
 
             return Context.Set<BankaHareketi>().FirstOrDefault(w => w.Aktif && w.BankaHesabiId == bankaHesabiId) == null;

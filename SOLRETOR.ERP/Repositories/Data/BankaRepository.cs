@@ -27,13 +27,13 @@ namespace SOLRETOR.ERP.Repositories.Data
         public DataSet GetBankaEkstreDataSet(int bankaId)
         {
             DataSet ds = new DataSet();
-            var x = Set.First(w => w.Id == bankaId);
+            var banka = Set.First(w => w.Id == bankaId);
 
             double borc = 0,
                    alacak = 0,
                    bakiye = 0;
 
-            var t = Context.Set<BankaHareketi>()
+            var hareketler = Context.Set<BankaHareketi>()
                 .Include(i => i.BankaHesabi.Banka)
                 .Include(i => i.CariKart)
                 .Include(i => i.Isyeri)
@@ -79,30 +79,30 @@ namespace SOLRETOR.ERP.Repositories.Data
             // Totals are accumulated in the same pass that fills the rows. Bakiye ends equal to
             // borc minus alacak: rows (100, 0) and (0, 30) give borc 100, alacak 30 and bakiye 70.
             // With no transactions, Detay stays empty and all totals are 0.
-            foreach (var x1 in t)
+            foreach (var hareket in hareketler)
             {
                 var dr = dt.NewRow();
-                dr["Id"] = x1.Id;
-                dr["Modul"] = x1.Modul.ToDisplayString();
+                dr["Id"] = hareket.Id;
+                dr["Modul"] = hareket.Modul.ToDisplayString();
                 // A module that GetTur does not handle throws and aborts the whole statement.
-                dr["Tur"] = GetTur(x1.Modul, x1.Tur);
-                dr["ReferansId"] = x1.ReferansId;
-                dr["FisNumarasi"] = x1.FisNumarasi;
-                dr["Tarih"] = x1.Tarih;
-                dr["BankaHesabi"] = x1.BankaHesabi.ToString();
-                dr["CariKod"] = x1.CariKart?.Kod ?? string.Empty;
-                dr["CariUnvan"] = x1.CariKart?.Aciklama ?? string.Empty;
-                dr["Borc"] = x1.Borc;
-                dr["Alacak"] = x1.Alacak;
-                dr["Isyeri"] = x1.Isyeri.ToString();
-                dr["Kasa"] = x1.Kasa?.ToString() ?? string.Empty;
-                dr["Aciklama"] = x1.Aciklama;
+                dr["Tur"] = GetTur(hareket.Modul, hareket.Tur);
+                dr["ReferansId"] = hareket.ReferansId;
+                dr["FisNumarasi"] = hareket.FisNumarasi;
+                dr["Tarih"] = hareket.Tarih;
+                dr["BankaHesabi"] = hareket.BankaHesabi.ToString();
+                dr["CariKod"] = hareket.CariKart?.Kod ?? string.Empty;
+                dr["CariUnvan"] = hareket.CariKart?.Aciklama ?? string.Empty;
+                dr["Borc"] = hareket.Borc;
+                dr["Alacak"] = hareket.Alacak;
+                dr["Isyeri"] = hareket.Isyeri.ToString();
+                dr["Kasa"] = hareket.Kasa?.ToString() ?? string.Empty;
+                dr["Aciklama"] = hareket.Aciklama;
 
                 dt.Rows.Add(dr);
 
-                borc += x1.Borc;
-                alacak += x1.Alacak;
-                bakiye += x1.Borc - x1.Alacak;
+                borc += hareket.Borc;
+                alacak += hareket.Alacak;
+                bakiye += hareket.Borc - hareket.Alacak;
             }
 
             ds.Tables.Add(dt);
@@ -122,9 +122,9 @@ namespace SOLRETOR.ERP.Repositories.Data
             // The bank's own Id, Kod and Aciklama sit beside the totals from the loop above.
             var dr1 = dt1.NewRow();
 
-            dr1["Id"] = x.Id;
-            dr1["Kod"] = x.Kod;
-            dr1["Aciklama"] = x.Aciklama;
+            dr1["Id"] = banka.Id;
+            dr1["Kod"] = banka.Kod;
+            dr1["Aciklama"] = banka.Aciklama;
             dr1["Borc"] = borc;
             dr1["Alacak"] = alacak;
             dr1["Bakiye"] = bakiye;

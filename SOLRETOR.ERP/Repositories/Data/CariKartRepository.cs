@@ -571,7 +571,7 @@ namespace SOLRETOR.ERP.Repositories.Data
             dtDetay.Columns.Add("Alacak", typeof(double));
             dtDetay.Columns.Add("Bakiye", typeof(double));
 
-            double borcToplam = 0;
+            double alacakToplam = 0;
 
             foreach (var satir in data)
             {
@@ -600,13 +600,13 @@ namespace SOLRETOR.ERP.Repositories.Data
                 rowDetay["Bakiye"] = satir.Bakiye;
 
                 dtDetay.Rows.Add(rowDetay);
-                borcToplam += satir.Alacak;
+                alacakToplam += satir.Alacak;
             }
 
             ds.Tables.Add(dtDetay);
 
             var rowGenel = dtGenel.NewRow();
-            rowGenel["Toplam"] = borcToplam;
+            rowGenel["Toplam"] = alacakToplam;
             dtGenel.Rows.Add(rowGenel);
 
             return ds;

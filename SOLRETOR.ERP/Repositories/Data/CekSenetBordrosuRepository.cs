@@ -119,22 +119,22 @@ namespace SOLRETOR.ERP.Repositories.Data
 
                     if (bordro.Tur == CekSenetBordrosuTuru.CekGirisi || bordro.Tur == CekSenetBordrosuTuru.SenetGirisi)
                     {
-                        var kasaHareketi = new CariHesapHareketi();
-                        kasaHareketi.ReferansId = bordro.Id;
-                        kasaHareketi.Modul = CariHesapHareketiModul.CekSenetIslemleri;
-                        kasaHareketi.Tur = (byte)bordro.Tur;
-                        kasaHareketi.Tarih = bordro.BordroTarihi;
-                        kasaHareketi.FisNumarasi = bordro.BordroNumarasi;
+                        var cariHesapHareketi = new CariHesapHareketi();
+                        cariHesapHareketi.ReferansId = bordro.Id;
+                        cariHesapHareketi.Modul = CariHesapHareketiModul.CekSenetIslemleri;
+                        cariHesapHareketi.Tur = (byte)bordro.Tur;
+                        cariHesapHareketi.Tarih = bordro.BordroTarihi;
+                        cariHesapHareketi.FisNumarasi = bordro.BordroNumarasi;
                         // Customer slip types require CariKartId. Value throws otherwise, and the
                         // insert rolls back.
-                        kasaHareketi.CariKartId = bordro.CariKartId.Value;
+                        cariHesapHareketi.CariKartId = bordro.CariKartId.Value;
                         // This is the sum of all movement amounts. For example, notes of 1000 and
                         // 250 give an Alacak of 1250.
-                        kasaHareketi.Alacak = bordro.Hareketler.Sum(x => x.Tutar);
-                        kasaHareketi.Isyeri = bordro.Isyeri;
-                        kasaHareketi.Aciklama = $"{bordro.BordroNumarasi} numaralı '{bordro.Tur.ToDisplayString()}' bordrosu.";
+                        cariHesapHareketi.Alacak = bordro.Hareketler.Sum(x => x.Tutar);
+                        cariHesapHareketi.Isyeri = bordro.Isyeri;
+                        cariHesapHareketi.Aciklama = $"{bordro.BordroNumarasi} numaralı '{bordro.Tur.ToDisplayString()}' bordrosu.";
 
-                        Context.Set<CariHesapHareketi>().Add(kasaHareketi);
+                        Context.Set<CariHesapHareketi>().Add(cariHesapHareketi);
                         Context.SaveChanges();
                     }
                     else if (bordro.Tur == CekSenetBordrosuTuru.CekCikisCariHesaba || bordro.Tur == CekSenetBordrosuTuru.SenetCikisCariHesaba)
@@ -151,20 +151,20 @@ namespace SOLRETOR.ERP.Repositories.Data
                                 x.CekSenetKarti.Durum = x.Tur;
                             });
 
-                        var kasaHareketi = new CariHesapHareketi();
-                        kasaHareketi.ReferansId = bordro.Id;
-                        kasaHareketi.Modul = CariHesapHareketiModul.CekSenetIslemleri;
-                        kasaHareketi.Tur = (byte)bordro.Tur;
-                        kasaHareketi.Tarih = bordro.BordroTarihi;
-                        kasaHareketi.FisNumarasi = bordro.BordroNumarasi;
-                        kasaHareketi.CariKartId = bordro.CariKartId.Value;
+                        var cariHesapHareketi = new CariHesapHareketi();
+                        cariHesapHareketi.ReferansId = bordro.Id;
+                        cariHesapHareketi.Modul = CariHesapHareketiModul.CekSenetIslemleri;
+                        cariHesapHareketi.Tur = (byte)bordro.Tur;
+                        cariHesapHareketi.Tarih = bordro.BordroTarihi;
+                        cariHesapHareketi.FisNumarasi = bordro.BordroNumarasi;
+                        cariHesapHareketi.CariKartId = bordro.CariKartId.Value;
                         // Payment slips book the total as Borc, while collection slips book it as
                         // Alacak.
-                        kasaHareketi.Borc = bordro.Hareketler.Sum(x => x.Tutar);
-                        kasaHareketi.Isyeri = bordro.Isyeri;
-                        kasaHareketi.Aciklama = $"{bordro.BordroNumarasi} numaralı '{bordro.Tur.ToDisplayString()}' bordrosu.";
+                        cariHesapHareketi.Borc = bordro.Hareketler.Sum(x => x.Tutar);
+                        cariHesapHareketi.Isyeri = bordro.Isyeri;
+                        cariHesapHareketi.Aciklama = $"{bordro.BordroNumarasi} numaralı '{bordro.Tur.ToDisplayString()}' bordrosu.";
 
-                        Context.Set<CariHesapHareketi>().Add(kasaHareketi);
+                        Context.Set<CariHesapHareketi>().Add(cariHesapHareketi);
                         Context.SaveChanges();
                     }
                     else if (bordro.Tur == CekSenetBordrosuTuru.CekCikisBankaTahsil || bordro.Tur == CekSenetBordrosuTuru.SenetCikisBankaTahsil)
@@ -234,7 +234,7 @@ namespace SOLRETOR.ERP.Repositories.Data
 
                                 var bankaHesapId = grup.Key.Value;
 
-                                var cekSenetlerininToplaniTutari = cekSenetKartlari
+                                var gruptakiKartlar = cekSenetKartlari
                                     .Where(x => grup.Any(g => g.CekSenetKartiId == x.Id)).ToList();
 
                                 var bankaHareketi = new BankaHareketi
@@ -245,7 +245,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                                     Tarih = bordro.BordroTarihi,
                                     FisNumarasi = bordro.BordroNumarasi,
                                     BankaHesabiId = bankaHesapId,
-                                    Borc = cekSenetlerininToplaniTutari.Sum(x => x.Tutar),
+                                    Borc = gruptakiKartlar.Sum(x => x.Tutar),
                                     Alacak = 0,
                                     IsyeriId = bordro.IsyeriId,
                                     Aciklama =
@@ -364,16 +364,16 @@ namespace SOLRETOR.ERP.Repositories.Data
                     {
                         // Customer slips must already have their account entry, found by module
                         // and slip Id. A missing entry throws and rolls back.
-                        var kasaHareketi = Context.Set<CariHesapHareketi>().FirstOrDefault(x => x.Modul == CariHesapHareketiModul.CekSenetIslemleri && x.ReferansId == bordro.Id);
-                        if (kasaHareketi != null)
+                        var cariHesapHareketi = Context.Set<CariHesapHareketi>().FirstOrDefault(x => x.Modul == CariHesapHareketiModul.CekSenetIslemleri && x.ReferansId == bordro.Id);
+                        if (cariHesapHareketi != null)
                         {
-                            kasaHareketi.Tarih = bordro.BordroTarihi;
-                            kasaHareketi.FisNumarasi = bordro.BordroNumarasi;
-                            kasaHareketi.CariKart = bordro.CariKart;
-                            kasaHareketi.CariKartId = bordro.CariKartId.Value;
-                            kasaHareketi.Borc = 0;
-                            kasaHareketi.Alacak = toplamHareketler.Sum(x => x.Tutar);
-                            kasaHareketi.Aciklama = $"{bordro.BordroNumarasi} numaralı '{bordro.Tur.ToDisplayString()}' bordrosu.";
+                            cariHesapHareketi.Tarih = bordro.BordroTarihi;
+                            cariHesapHareketi.FisNumarasi = bordro.BordroNumarasi;
+                            cariHesapHareketi.CariKart = bordro.CariKart;
+                            cariHesapHareketi.CariKartId = bordro.CariKartId.Value;
+                            cariHesapHareketi.Borc = 0;
+                            cariHesapHareketi.Alacak = toplamHareketler.Sum(x => x.Tutar);
+                            cariHesapHareketi.Aciklama = $"{bordro.BordroNumarasi} numaralı '{bordro.Tur.ToDisplayString()}' bordrosu.";
                         }
                         else
                         {
@@ -382,16 +382,16 @@ namespace SOLRETOR.ERP.Repositories.Data
                     }
                     else if (bordro.Tur == CekSenetBordrosuTuru.CekCikisCariHesaba || bordro.Tur == CekSenetBordrosuTuru.SenetCikisCariHesaba)
                     {
-                        var kasaHareketi = Context.Set<CariHesapHareketi>().FirstOrDefault(x => x.Modul == CariHesapHareketiModul.CekSenetIslemleri && x.ReferansId == bordro.Id);
-                        if (kasaHareketi != null)
+                        var cariHesapHareketi = Context.Set<CariHesapHareketi>().FirstOrDefault(x => x.Modul == CariHesapHareketiModul.CekSenetIslemleri && x.ReferansId == bordro.Id);
+                        if (cariHesapHareketi != null)
                         {
-                            kasaHareketi.Tarih = bordro.BordroTarihi;
-                            kasaHareketi.FisNumarasi = bordro.BordroNumarasi;
-                            kasaHareketi.CariKart = bordro.CariKart;
-                            kasaHareketi.CariKartId = bordro.CariKartId.Value;
-                            kasaHareketi.Borc = toplamHareketler.Sum(x => x.Tutar);
-                            kasaHareketi.Alacak = 0;
-                            kasaHareketi.Aciklama = $"{bordro.BordroNumarasi} numaralı '{bordro.Tur.ToDisplayString()}' bordrosu.";
+                            cariHesapHareketi.Tarih = bordro.BordroTarihi;
+                            cariHesapHareketi.FisNumarasi = bordro.BordroNumarasi;
+                            cariHesapHareketi.CariKart = bordro.CariKart;
+                            cariHesapHareketi.CariKartId = bordro.CariKartId.Value;
+                            cariHesapHareketi.Borc = toplamHareketler.Sum(x => x.Tutar);
+                            cariHesapHareketi.Alacak = 0;
+                            cariHesapHareketi.Aciklama = $"{bordro.BordroNumarasi} numaralı '{bordro.Tur.ToDisplayString()}' bordrosu.";
                         }
                         else
                         {
@@ -510,10 +510,10 @@ namespace SOLRETOR.ERP.Repositories.Data
 
                         // A missing account or bank entry is not an error here, unlike in the
                         // update.
-                        var kasaHareketi = Context.Set<CariHesapHareketi>().FirstOrDefault(x => x.Modul == CariHesapHareketiModul.CekSenetIslemleri && x.ReferansId == bordro.Id);
-                        if (kasaHareketi != null)
+                        var cariHesapHareketi = Context.Set<CariHesapHareketi>().FirstOrDefault(x => x.Modul == CariHesapHareketiModul.CekSenetIslemleri && x.ReferansId == bordro.Id);
+                        if (cariHesapHareketi != null)
                         {
-                            Context.Set<CariHesapHareketi>().Remove(kasaHareketi);
+                            Context.Set<CariHesapHareketi>().Remove(cariHesapHareketi);
                         }
 
                         // Every bank entry of the slip (one per account) is removed.

@@ -140,7 +140,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                     {
                         if (entity.Kasa != null)
                         {
-                            var cha = new KasaHareketi
+                            var kha = new KasaHareketi
                             {
                                 Modul = KasaHareketiModul.Fatura,
                                 Tur = (byte)entity.Tur,
@@ -152,7 +152,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                                 IsyeriId = entity.Depo.IsyeriId,
                                 Kasa = entity.Kasa
                             };
-                            this.Context.Set<KasaHareketi>().Add(cha);
+                            this.Context.Set<KasaHareketi>().Add(kha);
                         }
                         else if (entity.KasaId != null)
                         {
@@ -266,24 +266,24 @@ namespace SOLRETOR.ERP.Repositories.Data
 
                     if (fatura.Durum == FaturaDurumu.SevkEdildi)
                     {
-                        foreach (var eklenecekSatir in tumSatirlarDiger)
+                        foreach (var kalanSatir in tumSatirlarDiger)
                         {
                             // Upsert: a line's existing movement is updated in place, otherwise a
                             // new one is created.
-                            var sh = Context.Set<StokHareketi>().FirstOrDefault(x => x.Modul == StokHareketiModul.FaturaSatiri && x.ReferansId == eklenecekSatir.Id);
+                            var sh = Context.Set<StokHareketi>().FirstOrDefault(x => x.Modul == StokHareketiModul.FaturaSatiri && x.ReferansId == kalanSatir.Id);
                             var update = sh != null;
                             if (sh == null)
                                 sh = new StokHareketi();
                             sh.Modul = StokHareketiModul.FaturaSatiri;
                             sh.Tur = (byte)fatura.Tur;
-                            sh.ReferansId = eklenecekSatir.Id;
+                            sh.ReferansId = kalanSatir.Id;
                             sh.FisNumarasi = fatura.FaturaNumarasi;
                             sh.Tarih = fatura.Tarih;
                             sh.CariKart = fatura.CariKart;
-                            sh.Stok = eklenecekSatir.Stok;
-                            sh.Birim = eklenecekSatir.Birim;
-                            sh.BirimFiyati = eklenecekSatir.BirimFiyati;
-                            sh.Tutar = eklenecekSatir.Tutar;
+                            sh.Stok = kalanSatir.Stok;
+                            sh.Birim = kalanSatir.Birim;
+                            sh.BirimFiyati = kalanSatir.BirimFiyati;
+                            sh.Tutar = kalanSatir.Tutar;
                             sh.Depo = fatura.Depo;
 
                             // Unlike Insert, a unit matching none of the stock's three units
@@ -291,7 +291,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                             // and the whole edit rolls back.
                             if (fatura.Tur == FaturaTuru.AlisFaturasi)
                             {
-                                sh.MiktarGiris = eklenecekSatir.Miktar;
+                                sh.MiktarGiris = kalanSatir.Miktar;
                                 if (sh.Birim == sh.Stok.Birim) { sh.AnaBirimMiktarGiris = sh.MiktarGiris; }
                                 else if (sh.Birim == sh.Stok.Birim2) { sh.AnaBirimMiktarGiris = sh.MiktarGiris * sh.Stok.Carpan2.Value; }
                                 else if (sh.Birim == sh.Stok.Birim3) { sh.AnaBirimMiktarGiris = sh.MiktarGiris * sh.Stok.Carpan3.Value; }
@@ -299,7 +299,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                             }
                             else if (fatura.Tur == FaturaTuru.SatisFaturasi)
                             {
-                                sh.MiktarCikis = eklenecekSatir.Miktar;
+                                sh.MiktarCikis = kalanSatir.Miktar;
                                 if (sh.Birim == sh.Stok.Birim) { sh.AnaBirimMiktarCikis = sh.MiktarCikis; }
                                 else if (sh.Birim == sh.Stok.Birim2) { sh.AnaBirimMiktarCikis = sh.MiktarCikis * sh.Stok.Carpan2.Value; }
                                 else if (sh.Birim == sh.Stok.Birim3) { sh.AnaBirimMiktarCikis = sh.MiktarCikis * sh.Stok.Carpan3.Value; }
@@ -323,17 +323,17 @@ namespace SOLRETOR.ERP.Repositories.Data
                     // changed.
                     if (fatura.Durum == FaturaDurumu.SevkEdilmedi)
                     {
-                        var satirIdleride = tumSatirlarDiger.Concat(silinecekSatirlar).Where(x => x.Id != 0).Select(x => x.Id).ToArray();
-                        var highlarlar = Context.Set<StokHareketi>().Where(x => x.Modul == StokHareketiModul.FaturaSatiri && satirIdleride.Any(s => s == x.ReferansId)).ToList();
-                        Context.Set<StokHareketi>().RemoveRange(highlarlar); // Fatura Bekliyorsa ve kaydedilmişse stok hareketlerini sil
+                        var satirIdleri = tumSatirlarDiger.Concat(silinecekSatirlar).Where(x => x.Id != 0).Select(x => x.Id).ToArray();
+                        var silinecekStokHareketleri = Context.Set<StokHareketi>().Where(x => x.Modul == StokHareketiModul.FaturaSatiri && satirIdleri.Any(s => s == x.ReferansId)).ToList();
+                        Context.Set<StokHareketi>().RemoveRange(silinecekStokHareketleri); // Fatura Bekliyorsa ve kaydedilmişse stok hareketlerini sil
                     }
                     else if (fatura.Durum == FaturaDurumu.SevkEdildi)
                     {
                         // An approved invoice loses only the movements of deleted lines; the
                         // others were upserted above.
                         var silinecekSatirIdleri = silinecekSatirlar.Select(x => x.Id).ToArray();
-                        var hightar = Context.Set<StokHareketi>().Where(x => x.Modul == StokHareketiModul.FaturaSatiri && silinecekSatirIdleri.Any(s => s == x.ReferansId)).ToList();
-                        Context.Set<StokHareketi>().RemoveRange(hightar); // Fatura onaylıysa ve kaydedilmişse seçili stok hareketlerini sil
+                        var silinecekStokHareketleri = Context.Set<StokHareketi>().Where(x => x.Modul == StokHareketiModul.FaturaSatiri && silinecekSatirIdleri.Any(s => s == x.ReferansId)).ToList();
+                        Context.Set<StokHareketi>().RemoveRange(silinecekStokHareketleri); // Fatura onaylıysa ve kaydedilmişse seçili stok hareketlerini sil
                     }
                     else { throw new NotImplementedException(string.Format("{0} tanımlanmadığından stok hareketleri işlenemiyor.", fatura.Durum.ToDisplayString())); }
 

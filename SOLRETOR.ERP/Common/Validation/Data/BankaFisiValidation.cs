@@ -5,7 +5,7 @@ using SOLRETOR.ERP.Common.Entity.Data;
 
 namespace SOLRETOR.ERP.Common.Validation.Data
 {
-    delegate Tuple<bool, string> Selam(BankaFisi fis);
+    delegate Tuple<bool, string> BankaFisiKurali(BankaFisi fis);
 
     public class BankaFisiValidation
     {
