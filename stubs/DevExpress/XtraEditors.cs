@@ -107,8 +107,7 @@ namespace DevExpress.XtraEditors
                     Dock = DockStyle.Right, Width = 24, BorderStyle = BorderStyle.Fixed3D, TextAlign = ContentAlignment.MiddleCenter, Enabled = b.Enabled, Visible = b.Visible,
                     Text = b.Kind == ButtonPredefines.Ellipsis ? "..." : b.Kind == ButtonPredefines.Delete ? "X" : b.Caption
                 };
-                var editorButton = b;
-                dugme.Click += (s, e) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs(editorButton));
+                dugme.Click += (s, e) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs(b));
                 b.Dugme = dugme;
                 Controls.Add(dugme);
             }

@@ -100,8 +100,7 @@ namespace DevExpress.XtraNavBar
                     var baslik = link.Item.Caption ?? "";
                     // Indented by spaces outside the link: Mono clips a LinkLabel's padding.
                     var etiket = new LinkLabel { Text = "    " + baslik, LinkArea = new LinkArea(4, baslik.Length), Height = 24, TextAlign = ContentAlignment.MiddleLeft };
-                    var tiklanan = link;
-                    etiket.LinkClicked += (s, e) => tiklanan.Item.Tiklandi(tiklanan);
+                    etiket.LinkClicked += (s, e) => link.Item.Tiklandi(link);
                     satirlar.Add(etiket);
                 }
             }

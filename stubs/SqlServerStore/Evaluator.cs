@@ -259,7 +259,7 @@ namespace SqlServerStore
             {
                 var r = new Row(); int i = 0;
                 foreach (var val in ((Row)x).Values) r[rt.Properties[i++].Name] = val;
-                return (object)r;
+                return r;
             });
         }
 

@@ -181,7 +181,7 @@ namespace SOLRETOR.ERP.Business.UnitOfWork
             // The result is unused. The query is there because Entity Framework runs the database
             // initializer on a context's first query, so initialization happens here, after the
             // call above.
-            var birim = _context.Birimler.FirstOrDefault();
+            _context.Birimler.FirstOrDefault();
         }
 
         #region IDisposeble Implementation

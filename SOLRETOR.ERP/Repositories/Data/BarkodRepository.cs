@@ -65,8 +65,7 @@ namespace SOLRETOR.ERP.Repositories.Data
 
             // Nothing is stored until this single save; an empty stock list saves nothing and
             // returns 0.
-            var res = Context.SaveChanges();
-            return res;
+            return Context.SaveChanges();
         }
     }
 }

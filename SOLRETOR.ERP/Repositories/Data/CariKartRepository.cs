@@ -36,7 +36,7 @@ namespace SOLRETOR.ERP.Repositories.Data
             // a non-nullable number; with the guard such accounts show Borc, Alacak and Bakiye of
             // 0. The sort follows the GroupJoin, which would drop it. The Select after ToList builds
             // the view in memory.
-            var resultSet = Set
+            return Set
                             .Where(x => x.Aktif == aktif)
                             .GroupJoin(Context.Set<CariHesapHareketi>(),
                                 c => c.Id,
@@ -65,8 +65,6 @@ namespace SOLRETOR.ERP.Repositories.Data
                                     IlgiliTelefon =  x.IlgiliTelefon, 
                                     Bakiye = x.Borc - x.Alacak
                                 }).ToList();
-
-            return resultSet; 
         }
 
         /// <summary>
@@ -76,7 +74,7 @@ namespace SOLRETOR.ERP.Repositories.Data
         /// </summary>
         public List<CariKartEkstreView> GetEkstreViewToList(int cariKartId)
         {
-            var data = Context.Set<CariHesapHareketi>()
+            return Context.Set<CariHesapHareketi>()
                 .Include(x=>x.CariKart)
                 .Where(x => x.CariKartId == cariKartId)
                 .ToList()
@@ -97,8 +95,6 @@ namespace SOLRETOR.ERP.Repositories.Data
                     Kasa = x.Kasa?.ToString()
                 })
                 .ToList();
-
-            return data;
         }
 
         /// <summary>
@@ -136,8 +132,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                 return "0000000001";
 
             string kod = (Set.OrderByDescending(x => x.Id).Where(x => x.Aktif).FirstOrDefault() ?? Set.OrderByDescending(x => x.Id).First()).Kod;
-            kod = Sablon.Artir(kod);
-            return kod;
+            return Sablon.Artir(kod);
         }
 
         /// <summary>
@@ -247,8 +242,7 @@ namespace SOLRETOR.ERP.Repositories.Data
             bool cariHesapGormus = Context.Set<CariHesapHareketi>().FirstOrDefault(x => x.CariKartId == cariKartId) != null;
             bool bankaHesaptaGormus = Context.Set<BankaHareketi>().FirstOrDefault(x => x.CariKartId == cariKartId) != null;
 
-            bool ret = faturaGormus || cariHesapGormus || bankaHesaptaGormus;
-            return ret;
+            return faturaGormus || cariHesapGormus || bankaHesaptaGormus;
         }
 
         /// <summary>

@@ -81,9 +81,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                     Isyeri = x.Isyeri
                 })
                 .ToList()
-                .Select(x =>
-                {
-                    var view = new CekSenetBordrosuView
+                .Select(x => new CekSenetBordrosuView
                     {
                         Id = x.Id,
                         Tur = x.Tur.ToDisplayString(),
@@ -93,10 +91,7 @@ namespace SOLRETOR.ERP.Repositories.Data
                         Hesap = (x.CariKart != null) ? x.CariKart.ToString() : x.BankaHesabi?.ToString() ?? string.Empty,
                         ToplamTutar = x.ToplamTutar,
                         Isyeri = x.Isyeri.ToString()
-                    };
-
-                    return view;
-                }).ToList();
+                    }).ToList();
         }
 
         public bool InsertWithTransaction(CekSenetBordrosu bordro, List<CekSenetKarti> cekSenetKartlari, List<int> ciroEdilenKartIdleri)

@@ -38,7 +38,7 @@ namespace SOLRETOR.ERP.Repositories.Data
 
             // Labels are built after ToList because ToDisplayString cannot run inside the SQL
             // query. Sorting by due date also happens in memory, and Hesap is always empty.
-            var tk = Set.Where(x =>
+            return Set.Where(x =>
                     (tur || xturler.Any(y => y == x.Tur))
                     && (durum || xdurumlar.Any(y => y == x.Durum))
                     && (ciroEdilenler || !xciroEdilenKartIdleri.Any(y => y == x.Id))
@@ -48,7 +48,6 @@ namespace SOLRETOR.ERP.Repositories.Data
                 .OrderBy(x => x.VadeTairhi)
                 .Select(x => new CekSenetKartiView() { Id = x.Id, Tur = x.Tur.ToDisplayString(), Durum = x.Durum.ToDisplayString(), PortfoyNumarasi = x.PortfoyNumarasi, VadeTarihi = x.VadeTairhi, Hesap = x.Hesap, BorcluAlacakli = x.BorcluAlacakli, Tutar = x.Tutar })
                 .ToList();
-            return tk;
         }
         /// <summary>
         /// An empty ids array returns an empty list.

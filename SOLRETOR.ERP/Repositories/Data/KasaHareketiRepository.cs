@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
-using System.Linq.Expressions;
 using SOLRETOR.ERP.Common.Entity.Data;
 using SOLRETOR.ERP.Common.Extensions;
 using SOLRETOR.ERP.Common.View.Data;
@@ -26,13 +25,11 @@ namespace SOLRETOR.ERP.Repositories.Data
         /// </summary>
         public List<KasaHareketiView> GetViewList(int? kasaId)
         {
-            Expression<Func<KasaHareketi, DateTime>> orderByExpression = x => x.Tarih;
-
             return Set
                 .Include(x => x.Kasa)
                 .Include(x => x.Isyeri)
                 .Where(x => x.Aktif && (kasaId == null || x.KasaId == kasaId.Value))
-                .OrderByDescending(orderByExpression)
+                .OrderByDescending(x => x.Tarih)
                 .ToList()
                 .Select(x => new KasaHareketiView
                 {

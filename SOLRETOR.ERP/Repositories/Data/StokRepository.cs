@@ -42,7 +42,7 @@ namespace SOLRETOR.ERP.Repositories.Data
             var stok = Set.First(x => x.Id == stokId);
             // The first projection must run in SQL. The ToList then moves the rest to memory,
             // because ToDisplayString, GetTur and ToString cannot be translated.
-            var list = Context.Set<StokHareketi>()
+            return Context.Set<StokHareketi>()
                 .Include(x => x.Stok)
                 .Include(x => x.CariKart)
                 .Include(x => x.Birim)
@@ -93,8 +93,6 @@ namespace SOLRETOR.ERP.Repositories.Data
                     Depo = x.Depo.ToString(),
                     Isyeri = x.Isyeri.ToString()
                 }).ToList();
-
-            return list;
         }
 
         /// <summary>
