@@ -197,7 +197,7 @@ namespace SOLRETOR.ERP.UI.WinForm
             form.ShowDialog();
 
             if (form.SelectedRow != null)
-                OpenModule(new FormKasaIFisleri(form.SelectedRow.Id));
+                OpenModule(new FormKasaFisleri(form.SelectedRow.Id));
             form.Dispose();
         }
 

@@ -65,7 +65,7 @@ public class AnaPencereTests
         Assert.Equal(2, sayfalar.Pages.Count());
         UiTest.Diyalog<FormKasaIslemleriKasalar>(f => UiTest.Cagir(f, "FormKasaIslemleriKasalar_KeyDown", null, new KeyEventArgs(Keys.Enter)));
         UiTest.Cagir(main, "btnKasaIslemleriFisler_LinkClicked");
-        Assert.IsType<FormKasaIFisleri>(sayfalar.SelectedPage.MdiChild);
+        Assert.IsType<FormKasaFisleri>(sayfalar.SelectedPage.MdiChild);
 
         // Veritabanı Yenile reloads every open tab from a new unit of work.
         var eski = Data.UnitOfWork;

@@ -5,11 +5,11 @@ using SOLRETOR.ERP.Common.View.Data;
 
 namespace SOLRETOR.ERP.UI.WinForm.Modul.KasaIslemleri
 {
-    public partial class FormKasaIFisleri : XtraForm
+    public partial class FormKasaFisleri : XtraForm
     {
         private readonly int _kasaId;
 
-        public FormKasaIFisleri(int kasaId)
+        public FormKasaFisleri(int kasaId)
         {
             InitializeComponent();
             _kasaId = kasaId;
@@ -24,7 +24,7 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.KasaIslemleri
             gridControl1.DataSource = new BindingList<KasaFisiView>(Data.UnitOfWork.GetKasaFisleriRepository().GetViewToList(_kasaId));
         }
 
-        private void FormKasaIFisleri_KeyDown(object sender, KeyEventArgs e)
+        private void FormKasaFisleri_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F5) LoadData();
         }

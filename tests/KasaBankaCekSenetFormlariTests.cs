@@ -10,12 +10,12 @@ using SOLRETOR.ERP.UI.WinForm.Modul.CekSenetIslemleri;
 using SOLRETOR.ERP.UI.WinForm.Modul.KasaIslemleri;
 using Xunit;
 
-public class ModulFormlari2Tests
+public class KasaBankaCekSenetFormlariTests
 {
     readonly Isyeri isyeri = new Isyeri { Kod = "01", Aciklama = "MERKEZ" };
     readonly Kasa kasa = new Kasa { Kod = "K1", Aciklama = "Kasa Bir" }, kasa2 = new Kasa { Kod = "K2", Aciklama = "Kasa İki" };
 
-    public ModulFormlari2Tests()
+    public KasaBankaCekSenetFormlariTests()
     {
         UiTest.YeniFirma();
         Data.UnitOfWork.GetKasalarRepository().Insert(kasa);
@@ -41,8 +41,8 @@ public class ModulFormlari2Tests
     public void KasaFisleri_ShowsTheBoxSlips_TitledByBox()
     {
         KasaFisi();
-        using (var f = new FormKasaIFisleri(kasa.Id))
-        using (var f2 = new FormKasaIFisleri(kasa2.Id))
+        using (var f = new FormKasaFisleri(kasa.Id))
+        using (var f2 = new FormKasaFisleri(kasa2.Id))
         {
             Assert.Equal(new[] { "KF-1" }, Satirlar(f, "FisNumarasi"));
             Assert.Equal(new[] { "-200" }, Satirlar(f, "Bakiye"));

@@ -2,7 +2,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace SOLRETOR.ERP.UI.WinForm.Modul.KasaIslemleri
 {
-    partial class FormKasaIFisleri
+    partial class FormKasaFisleri
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -44,14 +44,14 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.KasaIslemleri
             this.gridView1.OptionsBehavior.Editable = false;
             this.gridView1.OptionsView.ShowIndicator = false;
             // 
-            // FormKasaIFisleri
+            // FormKasaFisleri
             // 
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Controls.Add(this.gridControl1);
             this.KeyPreview = true;
-            this.Name = "FormKasaIFisleri";
+            this.Name = "FormKasaFisleri";
             this.Text = "Kasa Fişleri";
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormKasaIFisleri_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormKasaFisleri_KeyDown);
             this.ResumeLayout(false);
         }
 
