@@ -20,7 +20,7 @@ public class CariKartRepositoryTests
             var isyeri = new Isyeri { Kod = "01", Aciklama = "Merkez" };
             var kasa = new Kasa { Kod = "K1", Aciklama = "Merkez Kasa" };
             var kartlar = Enumerable.Range(1, 5).Select(i => new CariKart { Kod = "C00" + i, Aciklama = "Cari " + i, Aktif = i < 5, EklenmeTarihi = DateTime.Today.AddMinutes(i) }).ToArray();
-            void Hareket(int kart, double borc, double alacak, CariHesapHareketiModul modul = CariHesapHareketiModul.CariHesapFisi, byte tur = 1, Kasa k = null) =>
+            void Hareket(int kart, double borc, double alacak, CariHesapHareketiModul modul = CariHesapHareketiModul.CariHesapFisi, byte tur = (byte)CariHesapFisTuru.MahsupBorc, Kasa k = null) =>
                 uow.GetCariHesapHareketleriRepository().Insert(new CariHesapHareketi { Modul = modul, Tur = tur, FisNumarasi = "F" + kart, Tarih = DateTime.Today, CariKart = kartlar[kart - 1], Borc = borc, Alacak = alacak, Isyeri = isyeri, Kasa = k });
             Hareket(1, 1000, 0, CariHesapHareketiModul.Fatura, (byte)FaturaTuru.SatisFaturasi);
             Hareket(1, 500, 400, k: kasa);

@@ -59,7 +59,7 @@ public class FaturaRepositoryTests
         Assert.Equal(new[] { (CariHesapHareketiModul.Fatura, f.Id, 200.0, 0.0), (CariHesapHareketiModul.CariHesapFisi, chf.Id, 0.0, 80.0) },
             t.Oku<CariHesapHareketi>().OrderBy(x => x.Id).Select(x => (x.Modul, x.ReferansId, x.Borc, x.Alacak)));
         var b = t.Oku<BankaHareketi>().Single();
-        Assert.Equal((BankaHareketiModul.BankaFisi, bf.Id, (byte)3, "BF1", 120.0), (b.Modul, b.ReferansId, b.Tur, b.FisNumarasi, b.Borc));
+        Assert.Equal((BankaHareketiModul.BankaFisi, bf.Id, (byte)BankaFisTuru.KrediKartiCekimi, "BF1", 120.0), (b.Modul, b.ReferansId, b.Tur, b.FisNumarasi, b.Borc));
     }
 
     [Fact]

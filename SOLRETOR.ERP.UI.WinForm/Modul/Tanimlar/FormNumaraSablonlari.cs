@@ -21,9 +21,9 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
 
         private void LoadData()
         {
-            // The slip modules are the values below the definition groups (0x20).
+            // The slip modules are the values below the definition groups (GrupKodu).
             var repository = Data.UnitOfWork.GetNumaraSablonlariRepository();
-            gridControl1.DataSource = Enum.GetValues(typeof(ModulTuru)).Cast<ModulTuru>().Where(m => (int)m < 0x20)
+            gridControl1.DataSource = Enum.GetValues(typeof(ModulTuru)).Cast<ModulTuru>().Where(m => m < ModulTuru.GrupKodu)
                 .Select(m => new { Modul = m, Ad = m.ToDisplayString(), Numara = repository.GetNumara(m) }).ToList();
         }
 
