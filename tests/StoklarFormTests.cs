@@ -155,6 +155,18 @@ public class StoklarFormTests
     }
 
     [Fact]
+    public void Sil_CardWithBarcode_IsRefusedAndLaterSavesWork()
+    {
+        Kart("S1", "111");
+        Isaretle("S1");
+        Bas("btnStokSil_ItemClick");
+        Assert.Equal("Bir sorun oluştu. Stok silinemedi.", UiTest.SonMesaj);
+        Assert.Equal(new[] { "S1" }, Satirlar(form));
+        Data.UnitOfWork.GetBirimlerRepository().Insert(new Birim { Kod = "KL", Aciklama = "Koli" });
+        Assert.Equal(1, Data.UnitOfWork.SaveChanges());
+    }
+
+    [Fact]
     public void KullanimDisi_CardLeavesListAndShowsUnderInactive()
     {
         Kart("S1");

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data.Entity.Infrastructure;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -177,8 +178,17 @@ namespace SOLRETOR.ERP.UI.WinForm.Modul.Tanimlar
                 Data.UnitOfWork.GetStoklarRepository().Delete(id);
 
                 // SaveChanges returns the number of affected records. Zero means nothing was
-                // removed, so the grid is left unchanged.
-                var kayitSayisi = Data.UnitOfWork.SaveChanges();
+                // removed, so the grid is left unchanged. A card that barcodes, price cards or
+                // invoice lines use is refused; a new unit of work drops the failed delete.
+                var kayitSayisi = 0;
+                try
+                {
+                    kayitSayisi = Data.UnitOfWork.SaveChanges();
+                }
+                catch (Exception ex) when (ex is DbUpdateException || ex is InvalidOperationException)
+                {
+                    Data.Refresh();
+                }
                 if (kayitSayisi == 0)
                 {
                     XtraMessageBox.Show("Bir sorun oluştu. Stok silinemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
